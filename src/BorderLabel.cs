@@ -2,6 +2,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 
+namespace LorvoTo;
+
 /// <summary>
 /// Label that paints its own text and a rectangular border; the text is drawn first so the border
 /// always lies on top of it.

@@ -3,6 +3,8 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.ComponentModel;
 
+namespace LorvoTo;
+
 /// <summary>
 /// Panel that draws a one-pixel border and a single line of DisplayText at the left edge.
 /// </summary>

@@ -2,6 +2,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
+namespace LorvoTo;
+
 /// <summary>
 /// Dark balloon tooltip shown to the right of a control, with a left-pointing arrow centred on its
 /// height.

@@ -2,6 +2,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
+namespace LorvoTo;
+
 /// <summary>
 /// Dark balloon tooltip shown centred above a control, with a downward arrow at the bottom.
 /// </summary>

@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
+namespace LorvoTo;
+
 /// <summary>
 /// Tooltip that shows a picture to the left of a control, scaled to 80% of the given width.
 /// </summary>

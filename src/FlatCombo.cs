@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 
+namespace LorvoTo;
+
 /// <summary>
 /// Drop-down list whose items are drawn by OnDrawItem. Its border and the splitter beside the arrow
 /// button are painted over the native control after each WM_PAINT.
@@ -100,7 +102,7 @@ public class FlatCombo : ComboBox
     }
 
     const int WM_PAINT = 0x000F;
-    protected override void WndProc(ref Message m)
+    protected override void WndProc(ref System.Windows.Forms.Message m)
     {
         // The native paint has to run first, otherwise it would cover the border drawn below.
         base.WndProc(ref m);

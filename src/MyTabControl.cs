@@ -4,6 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 
+namespace LorvoTo;
+
 /// <summary>
 /// TabControl that draws its own tab strip. Tab widths are based on the text, and mouse clicks are
 /// hit-tested against the rectangles saved at paint time.
@@ -136,7 +138,7 @@ class MyTabControl : TabControl
             }
         }
     }
-    protected override void WndProc(ref Message m)
+    protected override void WndProc(ref System.Windows.Forms.Message m)
     {
         // Left clicks are handled here and never reach base.WndProc, so the native control never
         // sees them. Selection depends only on tabRects.

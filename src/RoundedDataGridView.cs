@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
 
+namespace LorvoTo;
+
 /// <summary>
 /// DataGridView with a rounded outer border and custom-painted column headers that change colour
 /// while the mouse is over them.

@@ -16,6 +16,9 @@ namespace LorvoTo
             public uint cbSize;
             public uint dwTime;
         }
+
+        [DllImport("user32.dll")]
+        private static extern bool GetLastInputInfo(ref LASTINPUTINFO plii);
         #endregion
     }
 }

@@ -253,6 +253,7 @@ namespace LorvoTo
         }
         public void UserLevelCheck(int level, string userName = "")
         {
+            userLevel = level;
             checkIdle_Timer.Enabled = true;
             IdleCheckEnable = true;
 

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using LorvoTo.Event_Schedule;
-using LorvoTo.GUI;
 
 namespace LorvoTo
 {

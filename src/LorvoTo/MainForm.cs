@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
 using System.Drawing;
@@ -159,6 +160,129 @@ namespace LorvoTo
         bool cycleCommEnd = false;
 
         private int userLevel;
+
+        // Data the serial replies are parsed into; the pre_ copies hold the last logged state.
+        UPS_Monitor M_UPS = new UPS_Monitor();
+        UPS_Alarm A_UPS = new UPS_Alarm();
+        Batt_Status S_Batt = new Batt_Status();
+        Charge_Alarm A_Charge = new Charge_Alarm();
+        UPS_Monitor pre_M_UPS = new UPS_Monitor();
+        UPS_Alarm pre_A_UPS = new UPS_Alarm();
+        Batt_Status pre_S_Batt = new Batt_Status();
+        Charge_Alarm pre_A_Charge = new Charge_Alarm();
+        Message_Log message_Log = new Message_Log();
+
+        // Reply lengths, indexed by command - 1: order number (35), serial number (36),
+        // HW and FW version (37, 38) and status flags (44).
+        public byte[] Command_Rx_Length = new byte[58];
+
+        // Order numbers of the models in comboBoxModelName items 1 to 4.
+        public char[,] Device_Order_Number = {
+            { '2', '9', '3', '4', '9', '4', '0', '0', '0', '0' },
+            { '2', '9', '3', '4', '9', '5', '0', '0', '0', '0' },
+            { '2', '9', '3', '4', '9', '6', '0', '0', '0', '0' },
+            { '2', '9', '3', '4', '9', '7', '0', '0', '0', '0' }
+        };
+
+        // Raw 12-bit battery NTC readings from -40 °C to 126 °C, one per degree
+        // (10 kOhm, B 3950, 10 kOhm pull-up).
+        public int[] NTC_Table = {
+            3996, 3988, 3981, 3972, 3964, 3955, 3945, 3935, 3924, 3912, 3900, 3887, 3874, 3860, 3845, 3830,
+            3813, 3796, 3778, 3760, 3740, 3720, 3698, 3676, 3653, 3629, 3604, 3578, 3551, 3524, 3495, 3465,
+            3435, 3403, 3371, 3337, 3303, 3267, 3231, 3194, 3156, 3118, 3078, 3038, 2997, 2955, 2913, 2870,
+            2826, 2782, 2738, 2693, 2648, 2602, 2556, 2510, 2464, 2417, 2371, 2324, 2278, 2231, 2185, 2139,
+            2093, 2048, 2002, 1957, 1913, 1868, 1825, 1781, 1739, 1697, 1655, 1614, 1574, 1534, 1495, 1456,
+            1419, 1382, 1346, 1310, 1275, 1241, 1208, 1175, 1143, 1112, 1081, 1052, 1023, 994, 967, 940,
+            914, 888, 863, 839, 815, 792, 770, 748, 727, 707, 687, 668, 649, 631, 613, 596,
+            579, 563, 547, 532, 517, 502, 488, 475, 462, 449, 436, 424, 413, 401, 390, 380,
+            369, 359, 350, 340, 331, 322, 314, 305, 297, 289, 282, 274, 267, 260, 253, 247,
+            240, 234, 228, 222, 217, 211, 206, 201, 196, 191, 186, 181, 177, 173, 168, 164,
+            160, 156, 153, 149, 145, 142, 138
+        };
+
+        public string[] level_Name = {"Administrator", "Service", "User" ,
+            "Administrator", "Service", "Benutzer" ,
+            "管理員", "維護員", "使用者" };
+
+        private string[] Image_Status_Label = { "OK", "Warning", "Info" };
+
+        private ValueFilter vinFilter = new ValueFilter();
+        private ValueFilter voutFilter = new ValueFilter();
+        private ValueFilter vbatFilter = new ValueFilter();
+        private ValueFilter ioutFilter = new ValueFilter();
+        private ValueFilter ichargeFilter = new ValueFilter();
+
+        private string logFolder = "Log";
+        private string logFileName = "EventLog.xlsx";
+        private List<int> DGV_List_Image = new List<int>();
+        private List<string> DGV_List_Time = new List<string>();
+        private List<string> DGV_List_Event = new List<string>();
+        private List<string> DGV_List_Value = new List<string>();
+        private List<string> DGV_List_Unit = new List<string>();
+        private int currentPageIndex = 1;
+        private int numPerPage;
+        private int totalPage;
+
+        private List<User> users;
+        private List<string> DGV_Admin_List_User = new List<string>();
+        private List<string> DGV_Admin_List_PSWD = new List<string>();
+        private List<string> DGV_Admin_List_Level = new List<string>();
+        private List<string> DGV_Admin_List_Time = new List<string>();
+        private int DGV_Admin_Event_Count = 0;
+        private int admin_currentPageIndex = 1;
+        private int admin_numPerPage;
+        private int admin_totalPage;
+        private int CMS_AdminItem_ClickRow;
+
+        private Dictionary<string, Dictionary<string, string>> iniData = new Dictionary<string, Dictionary<string, string>>();
+
+        private EditForm editForm;
+        private ReEnterForm recheckForm;
+        private PswdChangeForm pswdChangeForm;
+        private Thread fwThread;
+
+        private bool IdleCheckEnable;
+        private bool isTimeoutToLogin;
+        private bool passwordShow;
+        private bool btAutoDetect;
+        private bool deepDischargeFormat;
+        private bool _updatingLanguage;
+        private int UPS_Mode;
+        private int currentImageIndex;
+        private int refreshImageCount;
+        private int led_Batt_Blink_Signal;
+        private int pre_IPC_SD_Active;
+        private double chargingCurrentMin;
+        private double chargingCurrentMax;
+
+        /// <summary>
+        /// Opens the main window for a logged-in user: level 0 Administrator, 1 Service, 2 User.
+        /// </summary>
+        public MainForm(int level, string userName, string password)
+        {
+            InitializeComponent();
+            userLevel = level;
+            TB_User_Name.Text = userName;
+            TB_User_PSWD.Text = password;
+
+            serialPort = new mySerialPortCtrl();
+            update_Timer = new System.Windows.Forms.Timer(components);
+            Reconnected_Timer = new System.Windows.Forms.Timer(components);
+            checkIdle_Timer = new System.Windows.Forms.Timer(components);
+            message = new Message();
+            S_Parameter = new Parameter_Setting();
+            SW_Version = Application.ProductVersion;
+
+            Command_Tx_Length = new byte[58];
+            Command_Tx_Length[51] = 17;
+            Command_Tx_Length[54] = 6;
+            Command_Tx_Length[55] = 6;
+            Command_Rx_Length[34] = 10;
+            Command_Rx_Length[35] = 10;
+            Command_Rx_Length[36] = 3;
+            Command_Rx_Length[37] = 3;
+            Command_Rx_Length[43] = 4;
+        }
 
         private void MainForm_Load(object sender, EventArgs e)
         {

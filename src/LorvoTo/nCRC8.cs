@@ -49,4 +49,15 @@ namespace LorvoTo
             return crc;
         }
     }
+
+    /// <summary>
+    /// One step of the CRC-8 in nCRC8: continues the CRC from crc by one data byte.
+    /// </summary>
+    public class nCalculateCRC8
+    {
+        public byte u8CalCRC8(byte data, byte crc)
+        {
+            return nCRC8.ComputeChecksum((byte)(crc ^ data));
+        }
+    }
 }

@@ -1,0 +1,61 @@
+/*
+ * Stand-in for the modem lines of a real serial port, for running LorvoTo on Linux with a
+ * pseudo-terminal (socat pty pair) in place of the UPS's USB serial port.
+ *
+ * Mono's SerialPort.Open sets DTR and RTS through ioctl(TIOCMGET/TIOCMSET); a pty has no modem
+ * lines, the kernel answers ENOTTY and Open fails with "Inappropriate ioctl for device".
+ * Loaded with LD_PRELOAD, this library passes every ioctl to the C library and, only when the
+ * kernel refuses one of TIOCMGET, TIOCMSET, TIOCMBIS or TIOCMBIC with ENOTTY on a terminal,
+ * keeps the line bits itself, per file descriptor, and reports success.
+ *
+ * Build: gcc -shared -fPIC -O2 -o libptyioctl.so ptyioctl.c -ldl
+ */
+#define _GNU_SOURCE
+#include <dlfcn.h>
+#include <errno.h>
+#include <stdarg.h>
+#include <sys/ioctl.h>
+#include <unistd.h>
+
+#define MAX_FD 1024
+
+static int lines[MAX_FD];
+
+int ioctl(int fd, unsigned long request, ...)
+{
+    static int (*real_ioctl)(int, unsigned long, ...);
+    va_list ap;
+    void *arg;
+    int rc;
+
+    va_start(ap, request);
+    arg = va_arg(ap, void *);
+    va_end(ap);
+
+    if (!real_ioctl)
+        real_ioctl = (int (*)(int, unsigned long, ...))dlsym(RTLD_NEXT, "ioctl");
+
+    rc = real_ioctl(fd, request, arg);
+
+    if (rc == -1 && errno == ENOTTY && fd >= 0 && fd < MAX_FD && isatty(fd))
+    {
+        switch (request)
+        {
+        case TIOCMGET:
+            *(int *)arg = lines[fd];
+            return 0;
+        case TIOCMSET:
+            lines[fd] = *(int *)arg;
+            return 0;
+        case TIOCMBIS:
+            lines[fd] |= *(int *)arg;
+            return 0;
+        case TIOCMBIC:
+            lines[fd] &= ~*(int *)arg;
+            return 0;
+        }
+        errno = ENOTTY;
+    }
+
+    return rc;
+}
