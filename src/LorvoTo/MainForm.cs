@@ -81,7 +81,7 @@ namespace LorvoTo
 
         public byte[] Command_Tx_Length;
 
-        public string[] Battery_Name = { "WP 1.2Ah", "WP 1.3Ah", "WP 1.9Ah", "WP 2.3Ah", "WP 3.2Ah", "WP 4.5Ah", "WP 7.2Ah", "WP 9Ah", "Customize" };
+        public string[] Battery_Name = { "DURA ECO LA-BAT 24V 1.2AH ", "DURA ECO LA-BAT 24V 3.4AH ", "DURA ECO LA-BAT 24V 7AH ", "DURA ECO LA-BAT 24V 12AH ", "DURA ECO LA-BAT 24V 17AH ", "Customized Batteries 26AH ", "Customized Batteries 38AH " };
 
         #region GUI resolution
         private int TC_Main_GUI_Width;
@@ -947,8 +947,8 @@ namespace LorvoTo
                         Command_TX_Packet.u8DataBuffer[13] = (0 >> 8) & 0xFF;
                     }
 
-                    // Byte 15 is the position of the selected name in Battery_Name, where 0..7 are
-                    // the listed packs and 8 is "Customize". If the text is not in the list,
+                    // Byte 15 is the position of the selected name in Battery_Name, the names the
+                    // model's battery list offers. If the text is not in the list,
                     // IndexOf returns -1, which is cast to 0xFF.
                     key = (byte)Array.IndexOf(this.Battery_Name, CB_Battery_Selection.Text);
                     Command_TX_Packet.u8DataBuffer[15] = key;
