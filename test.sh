@@ -3,4 +3,4 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 bash stubs/build.sh
-xvfb-run -a dotnet test tests/LorvoTo.Tests
+LD_PRELOAD="$PWD/stubs/bin/libptyioctl.so" xvfb-run -a dotnet test tests/LorvoTo.Tests
