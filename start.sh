@@ -13,6 +13,9 @@ set -e
 ROOT="$(cd "$(dirname "$0")" && pwd)"
 RUN="${LORVOTO_RUN:-/tmp/lorvoto}"
 STUBS="$ROOT/stubs/bin"
+# /dev/ttyUSB0 is one name for the whole machine: one run at a time holds it.
+exec 9>/tmp/lorvoto-ttyUSB0.lock
+flock 9
 
 dotnet build "$ROOT/src/LorvoTo"
 "$ROOT/stubs/build.sh"

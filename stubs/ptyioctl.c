@@ -8,6 +8,12 @@
  * kernel refuses one of TIOCMGET, TIOCMSET, TIOCMBIS or TIOCMBIC with ENOTTY on a terminal,
  * keeps the line bits itself, per file descriptor, and reports success.
  *
+ * A real port starts empty at each open; the pty does not, because socat keeps it open: a reply
+ * that arrived after the program closed the port would still be read after the next open and
+ * shift every later frame. Mono's SerialPort.Open reads the lines (TIOCMGET) before it sets DTR and
+ * RTS, before any transfer, and the program asks for them nowhere else, so that is where such old
+ * input is dropped (tcflush TCIFLUSH).
+ *
  * Build: gcc -shared -fPIC -O2 -o libptyioctl.so ptyioctl.c -ldl
  */
 #define _GNU_SOURCE
@@ -15,6 +21,7 @@
 #include <errno.h>
 #include <stdarg.h>
 #include <sys/ioctl.h>
+#include <termios.h>
 #include <unistd.h>
 
 #define MAX_FD 1024
@@ -43,6 +50,7 @@ int ioctl(int fd, unsigned long request, ...)
         {
         case TIOCMGET:
             *(int *)arg = lines[fd];
+            tcflush(fd, TCIFLUSH);
             return 0;
         case TIOCMSET:
             lines[fd] = *(int *)arg;
