@@ -13,12 +13,13 @@ set -e
 ROOT="$(cd "$(dirname "$0")" && pwd)"
 RUN="${LORVOTO_RUN:-/tmp/lorvoto}"
 STUBS="$ROOT/stubs/bin"
-# /dev/ttyUSB0 is one name for the whole machine: one run at a time holds it.
+# /dev/ttyUSB0 is one name for the whole machine: one run at a time holds it
+# (dotnet gets 9>&-: its build servers outlive the run).
 exec 9>/tmp/lorvoto-ttyUSB0.lock
 flock 9
 
-dotnet build "$ROOT/src/LorvoTo"
-"$ROOT/stubs/build.sh"
+dotnet build "$ROOT/src/LorvoTo" 9>&-
+"$ROOT/stubs/build.sh" 9>&-
 
 mkdir -p "$RUN"
 rm -f "$RUN/ups-in"
