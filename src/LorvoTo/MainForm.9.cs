@@ -407,6 +407,8 @@ namespace LorvoTo
 
         private void DGV_Admin_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono also raises this for every cell that Rows.Add fills; only a user's edit counts.
+            if (!DGV_Admin.IsCurrentCellInEditMode) return;
             int rowIndex = e.RowIndex;
             int columnIndex = e.ColumnIndex;
 
