@@ -363,6 +363,7 @@ namespace LorvoTo
                         DGV_Admin_List_User.RemoveAt(index);
                         DGV_Admin_List_PSWD.RemoveAt(index);
                         DGV_Admin_List_Level.RemoveAt(index);
+                        DGV_Admin_List_Time.RemoveAt(index);
 
                         DGV_Admin_Event_Count--;
 
