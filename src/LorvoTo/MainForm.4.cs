@@ -351,7 +351,8 @@ namespace LorvoTo
             if (((S_Parameter.PC_User_Mode >> 1) & 0x01) == 1)
             {
                 LED_Confuguration_User_Mode.Image = Resources.Green_LED_1;
-                if (!BT_WO.Enabled)
+                // Mono disables the form while a dialog is open, and BT_WO.Enabled follows it.
+                if (!BT_WO.Enabled && this.Enabled)
                 {
                     BT_WO.Enabled = true;
                     LB_WO.ForeColor = Color.Black;
