@@ -1,6 +1,7 @@
 #!/bin/bash
 # Builds the stand-ins used to run LorvoTo on Linux into stubs/bin/ (not part of the program):
-#   libptyioctl.so  (ptyioctl.c)   LD_PRELOAD: modem-line ioctls for a pty, so SerialPort opens it
+#   libptyioctl.so  (ptyioctl.c)   LD_PRELOAD: modem-line ioctls for a pty, so SerialPort opens it;
+#                                  reads of a hung-up pty fail, as a removed port's do
 #   libuser32.so    (user32.c)     what Mono loads for DllImport("user32.dll"), via LD_LIBRARY_PATH
 #   UpsStandIn.exe  (UpsStandIn/)  the UPS on the far end of the pty pair
 # Needs gcc, libx11-dev, libxss-dev and the dotnet SDK.

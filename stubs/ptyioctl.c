@@ -14,6 +14,13 @@
  * RTS, before any transfer, and the program asks for them nowhere else, so that is where such old
  * input is dropped (tcflush TCIFLUSH).
  *
+ * A port whose device went away (USB cable pulled; here: socat, the far end, ended) fails on
+ * Windows at the next read. A hung-up pty instead reads as end of file for ever (read returns 0),
+ * and Mono's SerialPort.Read passes that 0 on, so a reader that waits for its bytes spins. The
+ * library turns such a 0 into the failure (-1, EIO) on the descriptors whose modem lines it keeps
+ * (those Mono's SerialPort opened, until they are closed); Mono's SerialPort polls before it reads,
+ * so such a port reads 0 only when it has hung up.
+ *
  * Build: gcc -shared -fPIC -O2 -o libptyioctl.so ptyioctl.c -ldl
  */
 #define _GNU_SOURCE
@@ -27,6 +34,36 @@
 #define MAX_FD 1024
 
 static int lines[MAX_FD];
+static char serial[MAX_FD];
+
+ssize_t read(int fd, void *buf, size_t count)
+{
+    static ssize_t (*real_read)(int, void *, size_t);
+    ssize_t rc;
+
+    if (!real_read)
+        real_read = (ssize_t (*)(int, void *, size_t))dlsym(RTLD_NEXT, "read");
+
+    rc = real_read(fd, buf, count);
+    if (rc == 0 && count > 0 && fd >= 0 && fd < MAX_FD && serial[fd])
+    {
+        errno = EIO;
+        return -1;
+    }
+    return rc;
+}
+
+int close(int fd)
+{
+    static int (*real_close)(int);
+
+    if (!real_close)
+        real_close = (int (*)(int))dlsym(RTLD_NEXT, "close");
+
+    if (fd >= 0 && fd < MAX_FD)
+        serial[fd] = 0;
+    return real_close(fd);
+}
 
 int ioctl(int fd, unsigned long request, ...)
 {
@@ -49,6 +86,7 @@ int ioctl(int fd, unsigned long request, ...)
         switch (request)
         {
         case TIOCMGET:
+            serial[fd] = 1;
             *(int *)arg = lines[fd];
             tcflush(fd, TCIFLUSH);
             return 0;

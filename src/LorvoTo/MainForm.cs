@@ -409,6 +409,8 @@ namespace LorvoTo
             DGV_Admin.Columns["DGV_Admin_Name"].ReadOnly = true;
             DGV_Admin.Columns["DGV_Admin_Password"].ReadOnly = true;
             DGV_Admin.Columns["DGV_Admin_Level"].ReadOnly = true;
+            // The menu column's header only opens the admin menu: Mono's sort by it fails on its empty image cells.
+            DGV_Admin.Columns[3].SortMode = DataGridViewColumnSortMode.NotSortable;
             DGV_Admin.AllowUserToResizeColumns = false;
             DGV_Admin.AllowUserToResizeRows = false;
 
