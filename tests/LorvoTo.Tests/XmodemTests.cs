@@ -13,6 +13,7 @@ namespace LorvoTo.Tests
     /// The firmware upload (frame 55, then XmodemLib.SendFile) over the program's own port class
     /// against the stand-in UPS.
     /// </summary>
+    [Collection("user.json")]
     public class XmodemTests : IDisposable
     {
         readonly StandInUps ups = new StandInUps();
