@@ -124,10 +124,10 @@ namespace LorvoTo.Tests
         public void StatusAndMonitorFollowUps()
         {
             Connected();
-            // The readings are 3-second means
-            MainWindow.Until(() => w.Text("LB_Monitor_Vin") != "" && w.Text("LB_UPS_Mode") == Properties.strings.LB_UPS_Mode_Nor, "the first readings");
+            double Reading(string label) => double.TryParse(w.Text(label).Split(' ')[0], out double value) ? value : 0;
+            // The readings are 3-second means: the first can still take in zeros from before the connect
+            MainWindow.Until(() => Reading("LB_Monitor_Vout") >= 23.8 && w.Text("LB_UPS_Mode") == Properties.strings.LB_UPS_Mode_Nor, "the first full readings");
 
-            double Reading(string label) => double.Parse(w.Text(label).Split(' ')[0]);
             Assert.InRange(Reading("LB_Monitor_Vin"), 23.9, 24.1);
             Assert.InRange(Reading("LB_Monitor_Vout"), 23.8, 24.0);
             Assert.InRange(Reading("LB_Monitor_Vbat"), 27.1, 27.3);
