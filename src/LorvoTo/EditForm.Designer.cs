@@ -46,7 +46,7 @@ namespace LorvoTo
             // LB_Edituser_Title
             // 
             this.LB_Edituser_Title.Font = new System.Drawing.Font("Microsoft JhengHei UI", 13.8F, System.Drawing.FontStyle.Bold);
-            this.LB_Edituser_Title.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.LB_Edituser_Title.ForeColor = System.Drawing.Color.Black;
             this.LB_Edituser_Title.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.LB_Edituser_Title.Location = new System.Drawing.Point(22, 9);
             this.LB_Edituser_Title.Name = "LB_Edituser_Title";

@@ -34,7 +34,7 @@ namespace LorvoTo
             // LB_Login_Title
             // 
             this.LB_Login_Title.Font = new System.Drawing.Font("Microsoft JhengHei UI", 13.8F, System.Drawing.FontStyle.Bold);
-            this.LB_Login_Title.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.LB_Login_Title.ForeColor = System.Drawing.Color.Black;
             this.LB_Login_Title.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.LB_Login_Title.Location = new System.Drawing.Point(16, 11);
             this.LB_Login_Title.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);

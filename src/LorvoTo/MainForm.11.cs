@@ -680,13 +680,13 @@ namespace LorvoTo
             // LB_AutoDetect
             // 
             resources.ApplyResources(this.LB_AutoDetect, "LB_AutoDetect");
-            this.LB_AutoDetect.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.LB_AutoDetect.ForeColor = System.Drawing.Color.Black;
             this.LB_AutoDetect.Name = "LB_AutoDetect";
             // 
             // LB_SystemInfo
             // 
             resources.ApplyResources(this.LB_SystemInfo, "LB_SystemInfo");
-            this.LB_SystemInfo.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.LB_SystemInfo.ForeColor = System.Drawing.Color.Black;
             this.LB_SystemInfo.Name = "LB_SystemInfo";
             // 
             // roundedPanel1
@@ -2608,7 +2608,7 @@ namespace LorvoTo
             // LB_FW_Update
             // 
             resources.ApplyResources(this.LB_FW_Update, "LB_FW_Update");
-            this.LB_FW_Update.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.LB_FW_Update.ForeColor = System.Drawing.Color.Black;
             this.LB_FW_Update.Name = "LB_FW_Update";
             // 
             // LB_Bar_Value
@@ -2771,7 +2771,7 @@ namespace LorvoTo
             dataGridViewCellStyle32.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle32.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle32.Font = new System.Drawing.Font("Microsoft PhagsPa", 9F);
-            dataGridViewCellStyle32.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            dataGridViewCellStyle32.ForeColor = System.Drawing.Color.Black;
             dataGridViewCellStyle32.SelectionBackColor = System.Drawing.Color.White;
             dataGridViewCellStyle32.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle32.WrapMode = System.Windows.Forms.DataGridViewTriState.False;

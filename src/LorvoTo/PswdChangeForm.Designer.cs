@@ -32,7 +32,7 @@ namespace LorvoTo
             // LB_ChangePSWD_Title
             // 
             this.LB_ChangePSWD_Title.Font = new System.Drawing.Font("Microsoft JhengHei UI", 13.8F, System.Drawing.FontStyle.Bold);
-            this.LB_ChangePSWD_Title.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.LB_ChangePSWD_Title.ForeColor = System.Drawing.Color.Black;
             this.LB_ChangePSWD_Title.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.LB_ChangePSWD_Title.Location = new System.Drawing.Point(16, 11);
             this.LB_ChangePSWD_Title.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);

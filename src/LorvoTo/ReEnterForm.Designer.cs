@@ -29,7 +29,7 @@ namespace LorvoTo
             // LB_Reenter_Title
             // 
             this.LB_Reenter_Title.Font = new System.Drawing.Font("Microsoft JhengHei UI", 13.8F, System.Drawing.FontStyle.Bold);
-            this.LB_Reenter_Title.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.LB_Reenter_Title.ForeColor = System.Drawing.Color.Black;
             this.LB_Reenter_Title.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.LB_Reenter_Title.Location = new System.Drawing.Point(16, 11);
             this.LB_Reenter_Title.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
