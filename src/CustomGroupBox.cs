@@ -47,7 +47,7 @@ public class CustomGroupBox : GroupBox
 
         // BackColor (painted by the base background) stays visible outside the rounded corners.
         Rectangle rect = new Rectangle(0, 0, Width - 1, Height - 1);
-        using (GraphicsPath path = GetRoundedRectanglePath(rect, borderRadius))
+        using (GraphicsPath path = RoundedPanel.GetRoundedRectanglePath(rect, borderRadius))
         {
             using (SolidBrush backBrush = new SolidBrush(backgroundColor))
             {
@@ -60,21 +60,5 @@ public class CustomGroupBox : GroupBox
         }
 
         TextRenderer.DrawText(e.Graphics, Text, Font, new Point(6, 4), ForeColor, backgroundColor);
-    }
-
-    private GraphicsPath GetRoundedRectanglePath(Rectangle rect, int radius)
-    {
-        GraphicsPath path = new GraphicsPath();
-        int diameter = radius * 2;
-        Size size = new Size(diameter, diameter);
-
-        // Clockwise from the top-left corner; the figure is closed with straight edges.
-        path.AddArc(new Rectangle(rect.Location, size), 180, 90);
-        path.AddArc(new Rectangle(new Point(rect.Right - diameter, rect.Top), size), 270, 90);
-        path.AddArc(new Rectangle(new Point(rect.Right - diameter, rect.Bottom - diameter), size), 0, 90);
-        path.AddArc(new Rectangle(new Point(rect.Left, rect.Bottom - diameter), size), 90, 90);
-        path.CloseFigure();
-
-        return path;
     }
 }

@@ -33,7 +33,7 @@ public class RoundedLabel : Label
         e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
 
         Rectangle rect = new Rectangle(0, 0, Width - 1, Height - 1);
-        using (GraphicsPath path = GetRoundedRectanglePath(rect, cornerRadius))
+        using (GraphicsPath path = RoundedPanel.GetRoundedRectanglePath(rect, cornerRadius))
         using (SolidBrush innerBrush = new SolidBrush(innerColor))
         {
             e.Graphics.FillPath(innerBrush, path);
@@ -41,21 +41,5 @@ public class RoundedLabel : Label
 
         TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor,
             TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
-    }
-
-    private GraphicsPath GetRoundedRectanglePath(Rectangle rect, int radius)
-    {
-        GraphicsPath path = new GraphicsPath();
-        int diameter = radius * 2;
-        Size size = new Size(diameter, diameter);
-
-        // Clockwise from the top-left corner; the figure is closed with straight edges.
-        path.AddArc(new Rectangle(rect.Location, size), 180, 90);
-        path.AddArc(new Rectangle(new Point(rect.Right - diameter, rect.Top), size), 270, 90);
-        path.AddArc(new Rectangle(new Point(rect.Right - diameter, rect.Bottom - diameter), size), 0, 90);
-        path.AddArc(new Rectangle(new Point(rect.Left, rect.Bottom - diameter), size), 90, 90);
-        path.CloseFigure();
-
-        return path;
     }
 }

@@ -116,7 +116,7 @@ public class RoundedPanel : Panel
         base.OnPaint(e);
     }
 
-    private GraphicsPath GetRoundedRectanglePath(Rectangle rect, int radius)
+    internal static GraphicsPath GetRoundedRectanglePath(Rectangle rect, int radius)
     {
         GraphicsPath path = new GraphicsPath();
         int diameter = radius * 2;
