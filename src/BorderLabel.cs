@@ -22,7 +22,7 @@ public class BorderLabel : Label
     protected override void OnPaint(PaintEventArgs e)
     {
         // Set up string format for text alignment
-        StringFormat sf = new StringFormat();
+        using StringFormat sf = new StringFormat();
         // Maps each of the nine ContentAlignment values onto a horizontal and a vertical
         // StringAlignment, e.g. BottomRight becomes Far on both axes.
         switch (TextAlign)
@@ -66,7 +66,10 @@ public class BorderLabel : Label
         }
 
         // Draw text with the chosen alignment
-        e.Graphics.DrawString(Text, Font, new SolidBrush(ForeColor), ClientRectangle, sf);
+        using (SolidBrush brush = new SolidBrush(ForeColor))
+        {
+            e.Graphics.DrawString(Text, Font, brush, ClientRectangle, sf);
+        }
 
         // Draw border
         using (Pen borderPen = new Pen(BorderColor, BorderSize))

@@ -68,9 +68,10 @@ public class BorderPanel : Panel
         Size textSize = TextRenderer.MeasureText(displayText, displayFont);
 
         float textX = 0; // Left alignment
-        // Integer division: a panel 41 pixels high gives 20. Note that DrawText is given a point
-        // here, not a rectangle.
-        float textY = this.Height / 2; // Vertically centered
+        // DrawText is given a point here, not a rectangle, so VerticalCenter has no height to
+        // centre in: the top is placed so that the text's own height is centred. Integer
+        // division: a panel 41 pixels high with text 15 pixels high gives 13.
+        float textY = (this.Height - textSize.Height) / 2; // Vertically centered
 
         // Draw the text with the calculated position
         TextRenderer.DrawText(e.Graphics, displayText, displayFont, new Point((int)textX, (int)textY), Color.DimGray, TextFormatFlags.VerticalCenter);

@@ -59,8 +59,8 @@ public class ExpanderPanel : Panel
     }
 
     // The body sits under the header through the top padding; collapsed, the panel is only
-    // as high as the header, so the body gets no room. BorderPanel draws its line from
-    // mid-height down, so the body is three text lines high.
+    // as high as the header, so the body gets no room. Expanded, the body is three text lines
+    // high, and BorderPanel centres its line in it.
     private void UpdateHeight()
     {
         this.Padding = new Padding(0, HeaderHeight, 0, 0);

@@ -7,8 +7,9 @@
  * GetLastInputInfo: the time of the last keyboard or mouse input on the X display ($DISPLAY), from
  *   the MIT-SCREEN-SAVER extension's idle time, in the clock of Mono's Environment.TickCount
  *   (CLOCK_MONOTONIC_COARSE, milliseconds, cut to 32 bits).
- * EnumWindows, GetClassName, PostMessage: this desktop has no Win32 dialog windows, so there is
- *   nothing to enumerate, no class name and no window to post to.
+ * EnumWindows, GetClassName, GetWindowThreadProcessId, PostMessage: this desktop has no Win32
+ *   dialog windows, so there is nothing to enumerate, no class name or owner and no window to post
+ *   to.
  *
  * Build: gcc -shared -fPIC -O2 -o libuser32.so user32.c -lXss -lX11
  */
@@ -62,6 +63,13 @@ int GetClassName(void *hWnd, char *lpClassName, int nMaxCount)
 {
     if (nMaxCount > 0)
         lpClassName[0] = 0;
+    return 0;
+}
+
+unsigned int GetWindowThreadProcessId(void *hWnd, unsigned int *lpdwProcessId)
+{
+    if (lpdwProcessId)
+        *lpdwProcessId = 0;
     return 0;
 }
 

@@ -140,8 +140,9 @@ namespace LorvoTo
                 for (int i = 0; i < pkt.u8DataBuffer.Length; i++)
                     buffer[2 + i] = pkt.u8DataBuffer[i];
 
-            // The running CRC starts from the u8PacketCrc already in pkt; since pkt is passed by
-            // value the caller's copy keeps its old value.
+            // The running CRC starts from zero, whatever u8PacketCrc pkt arrives with; since pkt is
+            // passed by value the caller's copy keeps its old value.
+            pkt.u8PacketCrc = 0;
             for (int i = 0; i < buffer.Length - 1; i++) //Header + Data 까지만 CRC 계산 해야함. CRC Byte는 계산에서 빠져야하기 때문
                 pkt.u8PacketCrc = nCRC8.u8CalCRC8(buffer[i], pkt.u8PacketCrc); 
 
@@ -275,7 +276,7 @@ namespace LorvoTo
                     buffer[2 + i] = pkt.u8DataBuffer[i];
 
 
-            // Unlike Send this starts from 0, so it matches a received CRC computed from a zero
+            // Like Send this starts from 0, so it matches a received CRC computed from a zero
             // seed.
             for (int i = 0; i < buffer.Length - 1; i++)
                 u8CheckSum = nCRC8.u8CalCRC8(buffer[i], u8CheckSum);

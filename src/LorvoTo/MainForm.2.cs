@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -392,10 +393,10 @@ namespace LorvoTo
         bool HasOnlyOneDecimalPlace(string input)
         {
             decimal number;
-            if (decimal.TryParse(input, out number))
+            if (decimal.TryParse(input, NumberStyles.Number, CultureInfo.InvariantCulture, out number))
             {
-                // Only a '.' separator is counted, so "1,25" parses under some cultures yet passes
-                // with no decimals counted.
+                // Only a '.' separator is counted, so "1,25" parses (',' as a thousands separator)
+                // yet passes with no decimals counted.
                 string[] parts = input.Split('.');
 
                 if (parts.Length == 1 || parts[1].Length <= 1)
@@ -712,11 +713,12 @@ namespace LorvoTo
             {
                 FileInfo fi = new FileInfo(filePath);
 
-                // A zero-length file throws when opened, so it is deleted and this event is not
-                // written.
+                // A zero-length file throws when opened, so it is deleted and made again with its
+                // header row; this event is not written.
                 if (fi.Length == 0)
                 {
                     File.Delete(filePath);
+                    InitLog();
                     return;
                 }
                 if (IsFileLocked(filePath))

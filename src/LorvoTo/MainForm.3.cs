@@ -153,7 +153,7 @@ namespace LorvoTo
                 // 1) If file does not exist, check if parent directory is writable by creating a tiny temp file
                 if (!File.Exists(path))
                 {
-                    string dir = Path.GetDirectoryName(path);
+                    string dir = Path.GetDirectoryName(Path.GetFullPath(path));
                     if (string.IsNullOrEmpty(dir))
                     {
                         reason = "Invalid path.";

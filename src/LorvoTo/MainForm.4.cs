@@ -506,6 +506,7 @@ namespace LorvoTo
             LED_Charger_SCP.Image = Resources.Gray_LED_1;
             LED_Charger_OVP.Image = Resources.Gray_LED_1;
             LED_Charger_OTP.Image = Resources.Gray_LED_1;
+            LED_Batt_Charge_OTP.Image = Resources.Gray_LED_1;
 
             LED_Confuguration_PC_Mode.Image = Resources.Gray_LED_1;
             LED_Confuguration_User_Mode.Image = Resources.Gray_LED_1;

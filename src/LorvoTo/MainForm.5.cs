@@ -872,6 +872,7 @@ namespace LorvoTo
             else
             {
                 LB_Bar_Value.Text = per.ToString() + "%";
+                PB_FW_Upgrade.Value = per;
             }
         }
     }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using System.IO;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Threading;
 using System.IO.Compression;
@@ -404,7 +405,7 @@ namespace LorvoTo
                 // The device value is in millivolts and is shown in volts to one decimal place.
                 // For example, 21500 mV is shown as "21.5".
                 tmp_value = (double)Math.Round((double)(S_Parameter.Charge_Over_mV / 1000.0), 1);
-                TB_BufferThreshold.Text = tmp_value.ToString("0.0");
+                TB_BufferThreshold.Text = tmp_value.ToString("0.0", CultureInfo.InvariantCulture);
 
                 // The stored battery index is mapped to its name and then looked up in the current
                 // model's list. If the model does not offer that battery, IndexOf returns -1 and
@@ -458,7 +459,7 @@ namespace LorvoTo
                 // The charging current is stored in milliamps and shown in amps. For example, 1500
                 // mA is shown as "1.5".
                 tmp_value = (double)Math.Round((double)(S_Parameter.Charging_Current_mA / 1000.0), 1);
-                TB_ChargingCurrent.Text = tmp_value.ToString("0.0");
+                TB_ChargingCurrent.Text = tmp_value.ToString("0.0", CultureInfo.InvariantCulture);
 
                 // This must run after the BT_DOD and BT_WO clicks above. Those clicks overwrite
                 // TB_DeepDischarge with their own defaults, and this step replaces them with the
@@ -471,7 +472,7 @@ namespace LorvoTo
                 else
                 {
                     tmp_value = (double)Math.Round((double)(S_Parameter.Deep_Discharge_mV / 1000.0), 1);
-                    TB_DeepDischarge.Text = tmp_value.ToString("0.0");
+                    TB_DeepDischarge.Text = tmp_value.ToString("0.0", CultureInfo.InvariantCulture);
                 }
 
                 // This overwrites the 0 or 65535 that the BT_WO click put into TB_BufferTime.
@@ -508,17 +509,17 @@ namespace LorvoTo
                 // Each field is checked in order, and the first failure shows its own message and
                 // stops. The buffer threshold must be between 20.0 and 26.0 V with at most one
                 // decimal place.
-                if (double.TryParse(TB_BufferThreshold.Text, out tryResult) && (tryResult >= 20.0) && (tryResult <= 26.0) && HasOnlyOneDecimalPlace(TB_BufferThreshold.Text))
+                if (double.TryParse(TB_BufferThreshold.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out tryResult) && (tryResult >= 20.0) && (tryResult <= 26.0) && HasOnlyOneDecimalPlace(TB_BufferThreshold.Text))
                 {
                     // The limits come from the model (min) and the selected battery (max). For
                     // example, a 7AH battery gives a range of 0.5–1.0 A.
-                    if (double.TryParse(TB_ChargingCurrent.Text, out tryResult) && (tryResult >= chargingCurrentMin) && (tryResult <= chargingCurrentMax) && HasOnlyOneDecimalPlace(TB_ChargingCurrent.Text))
+                    if (double.TryParse(TB_ChargingCurrent.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out tryResult) && (tryResult >= chargingCurrentMin) && (tryResult <= chargingCurrentMax) && HasOnlyOneDecimalPlace(TB_ChargingCurrent.Text))
                     {
                         if (btDOD == true)
                         {
                             // In percent mode the value must be a whole number from 1 to 100. In
                             // volt mode it must be between 18.0 and 24.0 with one decimal place.
-                            if (double.TryParse(TB_DeepDischarge.Text, out tryResult) && (tryResult >= 1.0) && (tryResult <= 100.0) && IsInteger(Convert.ToDouble(TB_DeepDischarge.Text)))
+                            if (double.TryParse(TB_DeepDischarge.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out tryResult) && (tryResult >= 1.0) && (tryResult <= 100.0) && IsInteger(Convert.ToDouble(TB_DeepDischarge.Text, CultureInfo.InvariantCulture)))
                             {
                                 deepDischargeFormat = true;
                             }
@@ -526,7 +527,7 @@ namespace LorvoTo
                         }
                         else
                         {
-                            if (double.TryParse(TB_DeepDischarge.Text, out tryResult) && (tryResult >= 18.0) && (tryResult <= 24.0) && HasOnlyOneDecimalPlace(TB_DeepDischarge.Text))
+                            if (double.TryParse(TB_DeepDischarge.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out tryResult) && (tryResult >= 18.0) && (tryResult <= 24.0) && HasOnlyOneDecimalPlace(TB_DeepDischarge.Text))
                             {
                                 deepDischargeFormat = true;
                             }
@@ -539,7 +540,7 @@ namespace LorvoTo
                         {
                             // The buffer time must be a whole number of seconds from 0 to 65535,
                             // which keeps it within 16 bits.
-                            if (double.TryParse(TB_BufferTime.Text, out tryResult) && (tryResult >= 0.0) && (tryResult <= 65535.0) && IsInteger(Convert.ToDouble(TB_BufferTime.Text)))
+                            if (double.TryParse(TB_BufferTime.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out tryResult) && (tryResult >= 0.0) && (tryResult <= 65535.0) && IsInteger(Convert.ToDouble(TB_BufferTime.Text, CultureInfo.InvariantCulture)))
                             {
                                 if (CB_Battery_Selection.SelectedIndex >= 0)
                                 {
@@ -547,11 +548,11 @@ namespace LorvoTo
                                     // PC_User_Mode is set, based on the last read.
                                     if (((S_Parameter.PC_User_Mode >> 0) & 1) == 1)
                                     {
-                                        if (double.TryParse(TB_IPC_Delay_Time.Text, out tryResult) && (tryResult >= 0.0) && (tryResult <= 65535.0) && IsInteger(Convert.ToDouble(TB_IPC_Delay_Time.Text)))
+                                        if (double.TryParse(TB_IPC_Delay_Time.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out tryResult) && (tryResult >= 0.0) && (tryResult <= 65535.0) && IsInteger(Convert.ToDouble(TB_IPC_Delay_Time.Text, CultureInfo.InvariantCulture)))
                                         {
-                                            if (double.TryParse(TB_IPC_Shutdown_Time.Text, out tryResult) && (tryResult >= 0.0) && (tryResult <= 65535.0) && IsInteger(Convert.ToDouble(TB_IPC_Shutdown_Time.Text)))
+                                            if (double.TryParse(TB_IPC_Shutdown_Time.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out tryResult) && (tryResult >= 0.0) && (tryResult <= 65535.0) && IsInteger(Convert.ToDouble(TB_IPC_Shutdown_Time.Text, CultureInfo.InvariantCulture)))
                                             {
-                                                if (double.TryParse(TB_IPC_Idle_Time.Text, out tryResult) && (tryResult >= 0.0) && (tryResult <= 65535.0) && IsInteger(Convert.ToDouble(TB_IPC_Idle_Time.Text)))
+                                                if (double.TryParse(TB_IPC_Idle_Time.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out tryResult) && (tryResult >= 0.0) && (tryResult <= 65535.0) && IsInteger(Convert.ToDouble(TB_IPC_Idle_Time.Text, CultureInfo.InvariantCulture)))
                                                 {
                                                     // Writing requires the user to re-enter the
                                                     // password. Cancel or any result other than OK or No

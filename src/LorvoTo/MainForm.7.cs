@@ -132,12 +132,12 @@ namespace LorvoTo
                     return;
                 }
 
-                if (iniData.ContainsKey("BATT_SELECTION") && iniData["BATT_SELECTION"].ContainsKey("Value_INDEX"))
+                if (iniData.ContainsKey("BATT_SELECTION") && iniData["BATT_SELECTION"].ContainsKey("Value_INDEX") && short.TryParse(iniData["BATT_SELECTION"]["Value_INDEX"], out short battIndex) && battIndex >= 0 && battIndex < Battery_Name.Length)
                 {
                     // The file stores a position in Battery_Name rather than the combo text. That
                     // name is then looked up in the combo, and the selection is left unchanged if
-                    // it is not listed.
-                    int index = CB_Battery_Selection.Items.IndexOf(Battery_Name[Convert.ToInt16(iniData["BATT_SELECTION"]["Value_INDEX"])]);
+                    // it is not listed or the position is not one of Battery_Name's.
+                    int index = CB_Battery_Selection.Items.IndexOf(Battery_Name[battIndex]);
                     if (index >= 0)
                     {
                         CB_Battery_Selection.SelectedIndex = index;
@@ -491,7 +491,7 @@ namespace LorvoTo
             {
                 try
                 {
-                    var workbook = new ClosedXML.Excel.XLWorkbook();
+                    using var workbook = new ClosedXML.Excel.XLWorkbook();
                     var worksheet = workbook.Worksheets.Add("EventLog");
                     worksheet.Cell(1, 1).Value = "Index";
                     worksheet.Cell(1, 2).Value = "Time";

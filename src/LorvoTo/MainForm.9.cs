@@ -109,7 +109,7 @@ namespace LorvoTo
                 // 使用 ClosedXML 建立 Excel 檔案
                 try
                 {
-                    var workbook = new XLWorkbook();
+                    using var workbook = new XLWorkbook();
                     var worksheet = workbook.Worksheets.Add("EventLog");
 
                     // 寫入標題
@@ -172,6 +172,7 @@ namespace LorvoTo
                                     recheckForm.Owner = this;
 
                                     DialogResult result = recheckForm.ShowDialog();
+                                    recheckForm.Dispose();
 
                                     if (result == DialogResult.OK)
                                     {
@@ -463,11 +464,11 @@ namespace LorvoTo
             {
                 if (int.TryParse(TB_Admin_Page.Text, out temp))
                 {
-                    if (System.Convert.ToInt16(TB_Admin_Page.Text) <= admin_totalPage && System.Convert.ToInt16(TB_Admin_Page.Text) >= 1)
+                    if (temp <= admin_totalPage && temp >= 1)
                     {
-                        if (admin_currentPageIndex != System.Convert.ToInt16(TB_Admin_Page.Text))
+                        if (admin_currentPageIndex != temp)
                         {
-                            admin_currentPageIndex = System.Convert.ToInt16(TB_Admin_Page.Text);
+                            admin_currentPageIndex = temp;
 
                             e.SuppressKeyPress = true; // Prevent the "ding" sound on Enter key press
                             DGV_Admin_Data_Handle();

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
@@ -23,7 +24,7 @@ namespace LorvoTo
 
         private int LossPayloadCount;
         private int firstLossFlag;
-        private bool Communication_Send_Running = false;
+        private int Communication_Send_Running = 0;
 
         private Size OrignalFormSize;
         private bool isFormLoaded = false;
@@ -702,6 +703,7 @@ namespace LorvoTo
                                 if (!Communication_Send(35))
                                 {
                                     MessageBox.Show(message.Connect_UPS_Model_Error, Properties.strings.MG_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    serialPort.Close();
                                     return false;
                                 }
                                 Communication_Send(37);
@@ -714,8 +716,9 @@ namespace LorvoTo
                 }
                 else
                 {
-                    // A remembered port is reopened directly. Here Open is not wrapped in try, so
-                    // an open failure throws out of this method.
+                    // A remembered port is reopened directly. Here Open is not wrapped in try: it
+                    // returns a code for a missing, busy or denied port, and only other exceptions
+                    // throw out of this method.
                     serialPort.Close();
                     serialPort = new mySerialPortCtrl(connectPort);
                     serialPort.Open();
@@ -727,6 +730,7 @@ namespace LorvoTo
                             if (!Communication_Send(35))
                             {
                                 MessageBox.Show(message.Connect_UPS_Model_Error, Properties.strings.MG_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                serialPort.Close();
                                 return false;
                             }
                             Communication_Send(37);
@@ -737,8 +741,9 @@ namespace LorvoTo
                 }
             }
 
-            // The error box appears only when reconnectedCount is zero, so automatic reconnect
-            // attempts fail silently.
+            // The last port tried is closed again. The error box appears only when
+            // reconnectedCount is zero, so automatic reconnect attempts fail silently.
+            serialPort.Close();
             if (reconnectedCount == 0)
             {
                 MessageBox.Show(message.Connect, Properties.strings.MG_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -866,10 +871,10 @@ namespace LorvoTo
 
             Stopwatch sw = Stopwatch.StartNew();
 
-            // This flag serialises the UI thread and the read thread on the single port. It is a
-            // plain bool, not a lock, and after 2000 ms the wait gives up and the send goes ahead
-            // anyway, so two sends can overlap if one stalls that long.
-            while (this.Communication_Send_Running == true)
+            // This flag serialises the UI thread and the read thread on the single port: it is
+            // checked and set in one atomic step. After 2000 ms the wait gives up and the send
+            // goes ahead anyway, so two sends can overlap if one stalls that long.
+            while (Interlocked.CompareExchange(ref this.Communication_Send_Running, 1, 0) == 1)
             {
                 if(sw.ElapsedMilliseconds > 2000)
                 {
@@ -878,7 +883,7 @@ namespace LorvoTo
                 System.Threading.Thread.Sleep(5);
             }
 
-            this.Communication_Send_Running = true;
+            this.Communication_Send_Running = 1;
 
             // Packet size comes from Command_Tx_Length indexed by command - 1, so commands are
             // 1-based and Command_Tx_Length must be assigned and long enough before the first
@@ -902,9 +907,11 @@ namespace LorvoTo
                     {
                         // Voltage in volts is sent as millivolts in 16 bits. For example, "19.2"
                         // gives 19200, which is 0x4B00, so byte 0 is 0x00 and byte 1 is 0x4B.
-                        // Values above 65.535 V lose their high bits.
-                        Command_TX_Packet.u8DataBuffer[0] = (byte)((int)(Convert.ToDouble(TB_DeepDischarge.Text) * 1000) & 0xFF);
-                        Command_TX_Packet.u8DataBuffer[1] = (byte)(((int)(Convert.ToDouble(TB_DeepDischarge.Text) * 1000) >> 8) & 0xFF);
+                        // Values above 65.535 V lose their high bits. The fields are read with a
+                        // '.' decimal point whatever the culture, as the defaults and a read write
+                        // them.
+                        Command_TX_Packet.u8DataBuffer[0] = (byte)((int)(Convert.ToDouble(TB_DeepDischarge.Text, CultureInfo.InvariantCulture) * 1000) & 0xFF);
+                        Command_TX_Packet.u8DataBuffer[1] = (byte)(((int)(Convert.ToDouble(TB_DeepDischarge.Text, CultureInfo.InvariantCulture) * 1000) >> 8) & 0xFF);
                         Command_TX_Packet.u8DataBuffer[14] = 0x00;
                     }
                     else
@@ -918,14 +925,14 @@ namespace LorvoTo
                     }
                     // Threshold and charging current are also scaled by 1000 into 16 bits. For
                     // example, a current of 0.5 gives 500, which is 0xF4 then 0x01.
-                    Command_TX_Packet.u8DataBuffer[2] = (byte)((int)(Convert.ToDouble(TB_BufferThreshold.Text) * 1000) & 0xFF);
-                    Command_TX_Packet.u8DataBuffer[3] = (byte)(((int)(Convert.ToDouble(TB_BufferThreshold.Text) * 1000) >> 8) & 0xFF);
-                    Command_TX_Packet.u8DataBuffer[4] = (byte)((int)(Convert.ToDouble(TB_ChargingCurrent.Text) * 1000) & 0xFF);
-                    Command_TX_Packet.u8DataBuffer[5] = (byte)(((int)(Convert.ToDouble(TB_ChargingCurrent.Text) * 1000) >> 8) & 0xFF);
+                    Command_TX_Packet.u8DataBuffer[2] = (byte)((int)(Convert.ToDouble(TB_BufferThreshold.Text, CultureInfo.InvariantCulture) * 1000) & 0xFF);
+                    Command_TX_Packet.u8DataBuffer[3] = (byte)(((int)(Convert.ToDouble(TB_BufferThreshold.Text, CultureInfo.InvariantCulture) * 1000) >> 8) & 0xFF);
+                    Command_TX_Packet.u8DataBuffer[4] = (byte)((int)(Convert.ToDouble(TB_ChargingCurrent.Text, CultureInfo.InvariantCulture) * 1000) & 0xFF);
+                    Command_TX_Packet.u8DataBuffer[5] = (byte)(((int)(Convert.ToDouble(TB_ChargingCurrent.Text, CultureInfo.InvariantCulture) * 1000) >> 8) & 0xFF);
                     // Buffer time is not scaled; the double is truncated toward zero to an int
                     // before it is split into two bytes.
-                    Command_TX_Packet.u8DataBuffer[6] = (byte)(((int)Convert.ToDouble(TB_BufferTime.Text) & 0xFF));
-                    Command_TX_Packet.u8DataBuffer[7] = (byte)((int)Convert.ToDouble(TB_BufferTime.Text) >> 8 & 0xFF);
+                    Command_TX_Packet.u8DataBuffer[6] = (byte)(((int)Convert.ToDouble(TB_BufferTime.Text, CultureInfo.InvariantCulture) & 0xFF));
+                    Command_TX_Packet.u8DataBuffer[7] = (byte)((int)Convert.ToDouble(TB_BufferTime.Text, CultureInfo.InvariantCulture) >> 8 & 0xFF);
 
                     // Bit 0 of PC_User_Mode decides whether the three IPC timing fields are sent.
                     // Otherwise bytes 8..13 are zero. Convert.ToInt16 throws on empty text or on
@@ -1009,7 +1016,7 @@ namespace LorvoTo
                     // bytes were sent.
                     if (command == 55 || command == 56)
                     {
-                        this.Communication_Send_Running = false;
+                        this.Communication_Send_Running = 0;
                         return true;
                     }
                     else
@@ -1020,7 +1027,7 @@ namespace LorvoTo
                             if (Communication_Handle(Command_RX_Packet) == true)
                             {
                                 LossPayloadCount = 0;
-                                this.Communication_Send_Running = false;
+                                this.Communication_Send_Running = 0;
                                 return true;
                             }
                         }
@@ -1037,7 +1044,7 @@ namespace LorvoTo
                     firstLossFlag = 1;
             }
             System.Console.Write(LossPayloadCount.ToString());
-            this.Communication_Send_Running = false;
+            this.Communication_Send_Running = 0;
             return false;
         }
     }

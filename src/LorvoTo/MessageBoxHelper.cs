@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
@@ -10,8 +11,9 @@ namespace LorvoTo
         // Đóng tất cả các MessageBox đang mở bằng cách gửi thông điệp WM_CLOSE
         public static void CloseAllMessageBoxes()
         {
-            // EnumWindows visits top-level windows of every process on the desktop, so dialogs of
-            // this class owned by other programs are closed too.
+            // EnumWindows visits top-level windows of every process on the desktop; only the
+            // dialogs of this program's own process are closed.
+            uint ownProcessId = (uint)Process.GetCurrentProcess().Id;
             EnumWindows((hWnd, lParam) =>
             {
                 // Lấy tên class của cửa sổ
@@ -21,7 +23,8 @@ namespace LorvoTo
                 GetClassName(hWnd, sb, sb.Capacity);
 
                 // Kiểm tra nếu class của cửa sổ là hộp thoại MessageBox
-                if (sb.ToString() == "#32770") // #32770 là class name của hộp thoại MessageBox
+                GetWindowThreadProcessId(hWnd, out uint processId);
+                if (sb.ToString() == "#32770" && processId == ownProcessId) // #32770 là class name của hộp thoại MessageBox
                 {
                     // Gửi thông điệp để đóng cửa sổ
                     PostMessage(hWnd, WM_CLOSE, IntPtr.Zero, IntPtr.Zero);
@@ -38,6 +41,10 @@ namespace LorvoTo
         // Hàm GetClassName để lấy tên class của cửa sổ
         [DllImport("user32.dll")]
         private static extern int GetClassName(IntPtr hWnd, StringBuilder lpClassName, int nMaxCount);
+
+        // Process that owns a window
+        [DllImport("user32.dll")]
+        private static extern uint GetWindowThreadProcessId(IntPtr hWnd, out uint lpdwProcessId);
 
         // Hàm PostMessage để gửi thông điệp tới một cửa sổ
         [DllImport("user32.dll")]

@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -92,6 +94,28 @@ namespace LorvoTo.Tests
                 new[] { Field("TB_BufferThreshold"), Field("TB_ChargingCurrent"), Field("TB_DeepDischarge"), Field("CB_Battery_Selection") });
             Assert.True(Flag("btDOD"));
             Assert.False(Flag("btAutoRecovery"));
+        }
+
+        [Fact]
+        public void DefaultsAreWrittenAndReadWithTheirPointUnderACommaCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                w.Click("BT_Configuration_Reset");
+                w.Type("TB_BufferThreshold", "22.5");
+
+                w.Click("BT_Configuration_Write");
+
+                Assert.Equal(new[] { w.Message.W_Parameter_OK }, w.Modals.Messages);
+                w.Click("BT_Configuration_Read");
+                Assert.Equal(new[] { "22.5", "0.2", "19.2" }, new[] { Field("TB_BufferThreshold"), Field("TB_ChargingCurrent"), Field("TB_DeepDischarge") });
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

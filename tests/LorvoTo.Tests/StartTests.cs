@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -69,6 +70,18 @@ namespace LorvoTo.Tests
             Version version = typeof(MainForm).Assembly.GetName().Version;
             DateTime built = new DateTime(2000, 1, 1).AddDays(version.Build).AddSeconds(version.Revision * 2);
             Assert.Equal(built.ToString("dd.MM.yyyy"), Get<Label>("lblBuildDate").Text);
+        }
+
+        [Fact]
+        public void LicenceTextIsCentredInItsBox()
+        {
+            var body = new BorderPanel { Size = new Size(400, 60), DisplayText = "Based on .NET Framework" };
+            using (var bitmap = new Bitmap(body.Width, body.Height))
+            {
+                body.DrawToBitmap(bitmap, new Rectangle(0, 0, body.Width, body.Height));
+                var rows = Enumerable.Range(1, body.Height - 2).Where(y => Enumerable.Range(1, body.Width - 2).Any(x => bitmap.GetPixel(x, y).R < 200)).ToArray();
+                Assert.InRange(rows.Min() + rows.Max(), body.Height - 6, body.Height + 4);
+            }
         }
 
         [Fact]
