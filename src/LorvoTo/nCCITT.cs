@@ -16,38 +16,37 @@ namespace LorvoTo
             // MSB-first table for polynomial 0x1021, one entry per byte value.
             for (int i = 0; i < table.Length; i++)
             {
-                ushort num = 0;
-                ushort num2 = (ushort)(i << 8);
+                ushort crc = 0;
+                ushort data = (ushort)(i << 8);
                 for (int j = 0; j < 8; j++)
                 {
-                    if (((uint)(num ^ num2) & 0x8000u) != 0)
+                    if (((crc ^ data) & 0x8000) != 0)
                     {
-                        num = (ushort)((num << 1) ^ 0x1021);
+                        crc = (ushort)((crc << 1) ^ poly);
                     }
                     else
                     {
-                        num = (ushort)(num << 1);
+                        crc = (ushort)(crc << 1);
                     }
 
-                    num2 = (ushort)(num2 << 1);
+                    data = (ushort)(data << 1);
                 }
 
-                table[i] = num;
+                table[i] = crc;
             }
         }
 
         public ushort ComputeChecksum(byte[] bytes)
         {
-            ushort num = initialValue;
+            ushort crc = initialValue;
             for (int i = 0; i < bytes.Length; i++)
             {
-                byte b = bytes[i];
-                // High byte of num XORed with the input selects the entry; the shifted-out top
+                // High byte of crc XORed with the input selects the entry; the shifted-out top
                 // byte is discarded by the ushort cast.
-                num = (ushort)((num << 8) ^ table[(num >> 8) ^ (ushort)(0xFFu & b)]);
+                crc = (ushort)((crc << 8) ^ table[(crc >> 8) ^ bytes[i]]);
             }
 
-            return num;
+            return crc;
         }
     }
 }
