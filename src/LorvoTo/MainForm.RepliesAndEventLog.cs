@@ -20,10 +20,9 @@ namespace LorvoTo
         //*********************communication function part*************************************
         private bool Communication_Handle(Packet pkt)
         {
-            byte recCom = (byte)pkt.u8Command;
             byte[] compareA;
 
-            switch (recCom)
+            switch (pkt.u8Command)
             {
                 case 1:
                     if (pkt.u8PckLength == 11)
@@ -108,8 +107,7 @@ namespace LorvoTo
                                 deviceOrderMatchIdx = this.comboBoxModelName.SelectedIndex;
                             if (deviceOrderMatchIdx > 0)
                             {
-                                byte[,] originalByteArray = ConvertCharArrayToByteArray(this.Device_Order_Number);
-                                compareA = GetRow(originalByteArray, (deviceOrderMatchIdx - 1));
+                                compareA = GetRow(ConvertCharArrayToByteArray(this.Device_Order_Number), (deviceOrderMatchIdx - 1));
                                 if (byte_Compare(pkt.u8DataBuffer, compareA, pkt.u8DataBuffer.Length) == true)
                                 {
                                     return true;
@@ -530,7 +528,7 @@ namespace LorvoTo
                     // A non-numeric status falls back to image 0 so the list stays aligned with
                     // the others.
                     if (byte.TryParse(statusStr, out byte statusByte))
-                        DGV_List_Image.Add((int)statusByte);
+                        DGV_List_Image.Add(statusByte);
                     else
                         DGV_List_Image.Add(0);
                     DGV_Event_Count++;
@@ -629,9 +627,9 @@ namespace LorvoTo
             int rowPoint = 1;
 
             // 調整每一個欄位高度
-            foreach (DataGridViewRow i in DGV_Event_Status.Rows)
+            foreach (DataGridViewRow row in DGV_Event_Status.Rows)
             {
-                i.Height = cellBaseHeight;
+                row.Height = cellBaseHeight;
                 // Header absorbs the extra only when the page is full; otherwise it keeps its
                 // previous height.
                 if (rowPoint++ == numPerPage)

@@ -349,24 +349,24 @@ namespace LorvoTo
 
             comboBoxModelName.SelectedIndex = 0;
 
-            String index = "EN";
+            String language = "EN";
             // Reading Settings.Default can throw ConfigurationErrorsException when the user config
             // file is corrupt. In that case the file is deleted so the next start can recreate it,
             // and the language box is locked for this session.
             try
             {
                 string filepath = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath;
-                index = Properties.Settings.Default.Language;
+                language = Properties.Settings.Default.Language;
                 /* 0:EN 1:DE 2:TW */
-                if (index == "EN")
+                if (language == "EN")
                 {
                     comboBoxLanguage.SelectedIndex = 0;
                 }
-                else if (index == "DE")
+                else if (language == "DE")
                 {
                     comboBoxLanguage.SelectedIndex = 1;
                 }
-                else if (index == "TW")
+                else if (language == "TW")
                 {
                     comboBoxLanguage.SelectedIndex = 2;
                 }
@@ -440,7 +440,7 @@ namespace LorvoTo
                 }
             };
 
-            this.TC_Main_GUI_SizeF = new System.Drawing.SizeF(((float)(this.TC_Main_GUI.ItemSize.Width)), ((float)(this.TC_Main_GUI.ItemSize.Height)));
+            this.TC_Main_GUI_SizeF = new System.Drawing.SizeF(this.TC_Main_GUI.ItemSize.Width, this.TC_Main_GUI.ItemSize.Height);
             this.TC_Main_GUI_Width = this.TC_Main_GUI.Size.Width;
 
             #region Add User Level Mode
@@ -475,17 +475,17 @@ namespace LorvoTo
 
             LoadOrCreateEventLogXLSX();
 
-            string index_T = "°C";
+            string temperatureUnit = "°C";
             try
             {
                 string filepath = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath;
-                index_T = Properties.Settings.Default.Temperature;
+                temperatureUnit = Properties.Settings.Default.Temperature;
                 /* °C / °F */
-                if (index_T == "°C")
+                if (temperatureUnit == "°C")
                 {
                     comboBoxTempSelect.SelectedIndex = 0;
                 }
-                else if (index_T == "°F")
+                else if (temperatureUnit == "°F")
                 {
                     comboBoxTempSelect.SelectedIndex = 1;
                 }
@@ -892,7 +892,7 @@ namespace LorvoTo
 
             Command_TX_Packet.u8Command = command;
 
-            byte key = 0;
+            byte dataByte = 0;
 
             // Only commands 52, 55 and 56 carry a payload set here; every other command goes out
             // with the default contents of a new Packet.
@@ -959,30 +959,30 @@ namespace LorvoTo
                     // Byte 15 is the position of the selected name in Battery_Name, the names the
                     // model's battery list offers. If the text is not in the list,
                     // IndexOf returns -1, which is cast to 0xFF.
-                    key = (byte)Array.IndexOf(this.Battery_Name, CB_Battery_Selection.Text);
-                    Command_TX_Packet.u8DataBuffer[15] = key;
+                    dataByte = (byte)Array.IndexOf(this.Battery_Name, CB_Battery_Selection.Text);
+                    Command_TX_Packet.u8DataBuffer[15] = dataByte;
 
                     // Byte 16 is a flag byte: bit 0 is btDOD, bit 1 is set when btWO is off
                     // (inverted), bit 2 is btAutoRecovery, and bit 3 is bit 1 of PC_User_Mode. For
                     // example, DOD on, WO off and no other flags gives 0b011, which is 3.
-                    key = 0x00;
+                    dataByte = 0x00;
                     if (btAutoRecovery == true)
                     {
-                        key |= 0b00000100;
+                        dataByte |= 0b00000100;
                     }
                     if (btWO == false)
                     {
-                        key |= 0b00000010;
+                        dataByte |= 0b00000010;
                     }
                     if (btDOD == true)
                     {
-                        key |= 0b00000001;
+                        dataByte |= 0b00000001;
                     }
                     if ((S_Parameter.PC_User_Mode >> 1 & 0x01) == 0x01)
                     {
-                        key |= 0b00001000;
+                        dataByte |= 0b00001000;
                     }
-                    Command_TX_Packet.u8DataBuffer[16] = key;
+                    Command_TX_Packet.u8DataBuffer[16] = dataByte;
 
                     break;
                 case 55:
