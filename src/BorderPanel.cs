@@ -67,13 +67,13 @@ public class BorderPanel : Panel
         // Calculate text size
         Size textSize = TextRenderer.MeasureText(displayText, displayFont);
 
-        float textX = 0; // Left alignment
+        int textX = 0; // Left alignment
         // DrawText is given a point here, not a rectangle, so VerticalCenter has no height to
         // centre in: the top is placed so that the text's own height is centred. Integer
         // division: a panel 41 pixels high with text 15 pixels high gives 13.
-        float textY = (this.Height - textSize.Height) / 2; // Vertically centered
+        int textY = (this.Height - textSize.Height) / 2; // Vertically centered
 
         // Draw the text with the calculated position
-        TextRenderer.DrawText(e.Graphics, displayText, displayFont, new Point((int)textX, (int)textY), Color.DimGray, TextFormatFlags.VerticalCenter);
+        TextRenderer.DrawText(e.Graphics, displayText, displayFont, new Point(textX, textY), Color.DimGray, TextFormatFlags.VerticalCenter);
     }
 }

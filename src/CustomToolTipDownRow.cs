@@ -92,16 +92,15 @@ public class CustomToolTipDownRow : UserControl
         base.OnPaint(e);
         e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
 
-        int arrowHeight = 16;
-        int arrowWidth = 10;
+        int arrowWidth = 16;
+        int arrowHeight = 10;
         int cornerRadius = 10;
 
         using (GraphicsPath path = new GraphicsPath())
         {
             int width = this.Width;
-            // The bottom 10 pixels are kept for the arrow. The arrow is drawn with arrowWidth as
-            // its height and arrowHeight as its base width.
-            int height = this.Height - arrowWidth; // Adjust height to account for arrow
+            // The bottom 10 pixels are kept for the arrow.
+            int height = this.Height - arrowHeight; // Adjust height to account for arrow
 
             path.AddArc(0, 0, cornerRadius, cornerRadius, 180, 90); // Top-left corner
             path.AddArc(width - cornerRadius, 0, cornerRadius, cornerRadius, 270, 90); // Top-right corner
@@ -109,10 +108,10 @@ public class CustomToolTipDownRow : UserControl
             path.AddArc(width - cornerRadius, height - cornerRadius, cornerRadius, cornerRadius, 0, 90); // Bottom-right corner
 
             // Arrow pointing down
-            int arrowX = (width - arrowHeight) / 2;
-            path.AddLine(arrowX + arrowHeight, height, arrowX + arrowHeight, height);
-            path.AddLine(arrowX + arrowHeight, height, arrowX + arrowHeight / 2, height + arrowWidth);
-            path.AddLine(arrowX + arrowHeight / 2, height + arrowWidth, arrowX, height);
+            int arrowX = (width - arrowWidth) / 2;
+            path.AddLine(arrowX + arrowWidth, height, arrowX + arrowWidth, height);
+            path.AddLine(arrowX + arrowWidth, height, arrowX + arrowWidth / 2, height + arrowHeight);
+            path.AddLine(arrowX + arrowWidth / 2, height + arrowHeight, arrowX, height);
 
             path.AddArc(0, height - cornerRadius, cornerRadius, cornerRadius, 90, 90); // Bottom-left corner
 

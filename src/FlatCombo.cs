@@ -27,7 +27,7 @@ public class FlatCombo : ComboBox
         // OnDrawItem for every item.
         this.DropDownStyle = ComboBoxStyle.DropDownList;
         this.DrawMode = DrawMode.OwnerDrawFixed; // Enable custom drawing
-        this.SelectedIndexChanged += new EventHandler(CustomComboBox_SelectedIndexChanged);
+        this.SelectedIndexChanged += new EventHandler(FlatCombo_SelectedIndexChanged);
     }
 
     public Color BorderColor
@@ -143,7 +143,7 @@ public class FlatCombo : ComboBox
         this.Invalidate(); // Repaint when selection change is committed
     }
 
-    private void CustomComboBox_SelectedIndexChanged(object sender, EventArgs e)
+    private void FlatCombo_SelectedIndexChanged(object sender, EventArgs e)
     {
         // Whenever the selection changes, the list is closed and focus moves to the parent. Parent
         // must not be null when this runs.

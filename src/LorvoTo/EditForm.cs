@@ -61,10 +61,10 @@ namespace LorvoTo
                 CB_User_Level.SelectedIndex = Convert.ToInt16(In_level) - 1;
             }
 
-            var lan = Properties.Settings.Default.Language;
+            string cultureName = Properties.Settings.Default.Language;
    
 
-            if (lan == "EN")
+            if (cultureName == "EN")
             {
                 Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo("en-US");
                 message.Policy_Password_Error = "Password must be 8 to 16 characters long and can only contain letters (A–Z, a–z), digits (0–9), and the following symbols: ! @ # $ - _";
@@ -87,7 +87,7 @@ namespace LorvoTo
 
                 BT_User_Apply.BackgroundImage = Properties.Resources.BT_Apply;
             }
-            else if (lan == "DE")
+            else if (cultureName == "DE")
             {
                 Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo("de-DE");
                 message.Policy_Password_Error = "Das Passwort muss 8–16 Zeichen lang sein und darf nur Buchstaben (A–Z, a–z), Ziffern (0–9) und folgende Symbole enthalten: ! @ # $ - _";
@@ -110,7 +110,7 @@ namespace LorvoTo
 
                 BT_User_Apply.BackgroundImage = Properties.Resources.BT_Apply_DE;
             }
-            else if (lan == "TW")
+            else if (cultureName == "TW")
             {
                 Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo("zh-TW");
                 message.Policy_Username_Error = "使用者名稱長度須為 2 到 32 個字元，只能包含英文字母 (A–Z, a–z)、數字 (0–9)，以及以下符號：@ - _ .";
