@@ -91,11 +91,11 @@ namespace LorvoTo
             int baseHeight = availableHeight / admin_numPerPage;
             int remainder = availableHeight - (baseHeight * admin_numPerPage);
 
-            int i2 = 1;
+            int rowNumber = 1;
             foreach (DataGridViewRow row in DGV_Admin.Rows)
             {
                 row.Height = baseHeight;
-                if (i2++ == admin_numPerPage)
+                if (rowNumber++ == admin_numPerPage)
                 {
                     row.Height += remainder;
                 }
@@ -412,9 +412,9 @@ namespace LorvoTo
             }
         }
 
-        public char Get_LED_Signal(int temp)
+        public char Get_LED_Signal(int state)
         {
-            if(temp == 1)
+            if(state == 1)
             {
                 return 'G';
             }

@@ -182,11 +182,11 @@ namespace LorvoTo
 
                         // The first entry whose Username exactly matches the logged-in name is
                         // used. If there is no match, the password box is left unchanged.
-                        JToken userString = users.FirstOrDefault(u => (string)u["Username"] == TB_User_Name.Text);
+                        JToken user = users.FirstOrDefault(u => (string)u["Username"] == TB_User_Name.Text);
 
-                        if (userString != null)
+                        if (user != null)
                         {
-                            TB_User_PSWD.Text = Encryption.DecryptPassword(userString["Password"].ToString(), 1);
+                            TB_User_PSWD.Text = Encryption.DecryptPassword(user["Password"].ToString(), 1);
                         }
                     }
                 }
@@ -404,7 +404,7 @@ namespace LorvoTo
                 double tmp_value;
                 // The device value is in millivolts and is shown in volts to one decimal place.
                 // For example, 21500 mV is shown as "21.5".
-                tmp_value = (double)Math.Round((double)(S_Parameter.Charge_Over_mV / 1000.0), 1);
+                tmp_value = Math.Round(S_Parameter.Charge_Over_mV / 1000.0, 1);
                 TB_BufferThreshold.Text = tmp_value.ToString("0.0", CultureInfo.InvariantCulture);
 
                 // The stored battery index is mapped to its name and then looked up in the current
@@ -458,7 +458,7 @@ namespace LorvoTo
 
                 // The charging current is stored in milliamps and shown in amps. For example, 1500
                 // mA is shown as "1.5".
-                tmp_value = (double)Math.Round((double)(S_Parameter.Charging_Current_mA / 1000.0), 1);
+                tmp_value = Math.Round(S_Parameter.Charging_Current_mA / 1000.0, 1);
                 TB_ChargingCurrent.Text = tmp_value.ToString("0.0", CultureInfo.InvariantCulture);
 
                 // This must run after the BT_DOD and BT_WO clicks above. Those clicks overwrite
@@ -466,17 +466,17 @@ namespace LorvoTo
                 // value read from the device.
                 if (btDOD == true)
                 {
-                    tmp_value = (double)S_Parameter.Deep_Discharge_Percent;
+                    tmp_value = S_Parameter.Deep_Discharge_Percent;
                     TB_DeepDischarge.Text = tmp_value.ToString();
                 }
                 else
                 {
-                    tmp_value = (double)Math.Round((double)(S_Parameter.Deep_Discharge_mV / 1000.0), 1);
+                    tmp_value = Math.Round(S_Parameter.Deep_Discharge_mV / 1000.0, 1);
                     TB_DeepDischarge.Text = tmp_value.ToString("0.0", CultureInfo.InvariantCulture);
                 }
 
                 // This overwrites the 0 or 65535 that the BT_WO click put into TB_BufferTime.
-                tmp_value = (double)S_Parameter.Buffer_Time;
+                tmp_value = S_Parameter.Buffer_Time;
                 TB_BufferTime.Text = tmp_value.ToString();
 
                 // Bit 0 of PC_User_Mode means the device holds IPC timings. Bit 1 alone shows

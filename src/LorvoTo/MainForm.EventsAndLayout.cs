@@ -627,22 +627,22 @@ namespace LorvoTo
         {
             // A ratio sum of zero or less gives a font size of zero or less, and the Font
             // constructor throws ArgumentException on that.
-            float tempLocationRatio = (float)(xRatio + yRatio) / 2;
+            float fontScaleRatio = (float)(xRatio + yRatio) / 2;
             float tempFontSize = 0;
 
-            tempFontSize = LB_Battery_Percent.Font.Size * tempLocationRatio;
+            tempFontSize = LB_Battery_Percent.Font.Size * fontScaleRatio;
             LB_Battery_Percent.Font = new Font(LB_Battery_Percent.Font.FontFamily, tempFontSize, LB_Battery_Percent.Font.Style);
 
-            tempFontSize = LB_UPS_Mode.Font.Size * tempLocationRatio;
+            tempFontSize = LB_UPS_Mode.Font.Size * fontScaleRatio;
             LB_UPS_Mode.Font = new Font(LB_UPS_Mode.Font.FontFamily, tempFontSize, LB_UPS_Mode.Font.Style);
 
-            tempFontSize = LB_Overview.Font.Size * tempLocationRatio;
+            tempFontSize = LB_Overview.Font.Size * fontScaleRatio;
             LB_Overview.Font = new Font(LB_Overview.Font.FontFamily, tempFontSize, LB_Overview.Font.Style);
 
-            tempFontSize = LB_Flow_ONOFF.Font.Size * tempLocationRatio;
+            tempFontSize = LB_Flow_ONOFF.Font.Size * fontScaleRatio;
             LB_Flow_ONOFF.Font = new Font(LB_Flow_ONOFF.Font.FontFamily, tempFontSize, LB_Flow_ONOFF.Font.Style);
 
-            tempFontSize = LB_SystemInfo.Font.Size * tempLocationRatio;
+            tempFontSize = LB_SystemInfo.Font.Size * fontScaleRatio;
             LB_SystemInfo.Font = new Font(LB_SystemInfo.Font.FontFamily, tempFontSize, LB_SystemInfo.Font.Style);
 
             // The tab item size is kept in a float field and scaled from that field. Scaling the
@@ -654,144 +654,144 @@ namespace LorvoTo
             // keeps the fraction for the next call.
             TC_Main_GUI.ItemSize = new Size((int)TC_Main_GUI_SizeF.Width, (int)TC_Main_GUI_SizeF.Height);
 
-            tempFontSize = LB_T_Model_Name.Font.Size * tempLocationRatio;
+            tempFontSize = LB_T_Model_Name.Font.Size * fontScaleRatio;
             LB_T_Model_Name.Font = new Font(LB_T_Model_Name.Font.FontFamily, tempFontSize, LB_T_Model_Name.Font.Style);
 
-            tempFontSize = comboBoxModelName.Font.Size * tempLocationRatio;
+            tempFontSize = comboBoxModelName.Font.Size * fontScaleRatio;
             comboBoxModelName.Font = new Font(comboBoxModelName.Font.FontFamily, tempFontSize, comboBoxModelName.Font.Style);
 
-            tempFontSize = LB_AutoDetect.Font.Size * tempLocationRatio;
+            tempFontSize = LB_AutoDetect.Font.Size * fontScaleRatio;
             LB_AutoDetect.Font = new Font(LB_AutoDetect.Font.FontFamily, tempFontSize, LB_AutoDetect.Font.Style);
 
-            tempFontSize = LB_T_Serial_Number.Font.Size * tempLocationRatio;
+            tempFontSize = LB_T_Serial_Number.Font.Size * fontScaleRatio;
             LB_T_Serial_Number.Font = new Font(LB_T_Serial_Number.Font.FontFamily, tempFontSize, LB_T_Serial_Number.Font.Style);
 
-            tempFontSize = LB_Serial_Number.Font.Size * tempLocationRatio;
+            tempFontSize = LB_Serial_Number.Font.Size * fontScaleRatio;
             LB_Serial_Number.Font = new Font(LB_Serial_Number.Font.FontFamily, tempFontSize, LB_Serial_Number.Font.Style);
 
-            tempFontSize = LB_T_FW_Ver.Font.Size * tempLocationRatio;
+            tempFontSize = LB_T_FW_Ver.Font.Size * fontScaleRatio;
             LB_T_FW_Ver.Font = new Font(LB_T_FW_Ver.Font.FontFamily, tempFontSize, LB_T_FW_Ver.Font.Style);
 
-            tempFontSize = LB_FW_Version.Font.Size * tempLocationRatio;
+            tempFontSize = LB_FW_Version.Font.Size * fontScaleRatio;
             LB_FW_Version.Font = new Font(LB_FW_Version.Font.FontFamily, tempFontSize, LB_FW_Version.Font.Style);
 
-            tempFontSize = LB_T_HW_Ver.Font.Size * tempLocationRatio;
+            tempFontSize = LB_T_HW_Ver.Font.Size * fontScaleRatio;
             LB_T_HW_Ver.Font = new Font(LB_T_HW_Ver.Font.FontFamily, tempFontSize, LB_T_HW_Ver.Font.Style);
 
-            tempFontSize = LB_HW_Version.Font.Size * tempLocationRatio;
+            tempFontSize = LB_HW_Version.Font.Size * fontScaleRatio;
             LB_HW_Version.Font = new Font(LB_HW_Version.Font.FontFamily, tempFontSize, LB_HW_Version.Font.Style);
 
-            tempFontSize = LB_T_SW_Ver.Font.Size * tempLocationRatio;
+            tempFontSize = LB_T_SW_Ver.Font.Size * fontScaleRatio;
             LB_T_SW_Ver.Font = new Font(LB_T_SW_Ver.Font.FontFamily, tempFontSize, LB_T_SW_Ver.Font.Style);
 
-            tempFontSize = lblSWVersion.Font.Size * tempLocationRatio;
+            tempFontSize = lblSWVersion.Font.Size * fontScaleRatio;
             lblSWVersion.Font = new Font(lblSWVersion.Font.FontFamily, tempFontSize, lblSWVersion.Font.Style);
 
-            tempFontSize = LB_T_Port_Status.Font.Size * tempLocationRatio;
+            tempFontSize = LB_T_Port_Status.Font.Size * fontScaleRatio;
             LB_T_Port_Status.Font = new Font(LB_T_Port_Status.Font.FontFamily, tempFontSize, LB_T_Port_Status.Font.Style);
 
-            tempFontSize = lblStatusMessage.Font.Size *tempLocationRatio;
+            tempFontSize = lblStatusMessage.Font.Size *fontScaleRatio;
             lblStatusMessage.Font = new Font(lblStatusMessage.Font.FontFamily, tempFontSize, lblStatusMessage.Font.Style);
 
-            tempFontSize = LB_Flow_DC.Font.Size * tempLocationRatio;
+            tempFontSize = LB_Flow_DC.Font.Size * fontScaleRatio;
             LB_Flow_DC.Font = new Font(LB_Flow_DC.Font.FontFamily, tempFontSize, LB_Flow_DC.Font.Style);
 
-            tempFontSize = LB_Flow_Charge.Font.Size * tempLocationRatio;
+            tempFontSize = LB_Flow_Charge.Font.Size * fontScaleRatio;
             LB_Flow_Charge.Font = new Font(LB_Flow_Charge.Font.FontFamily, tempFontSize, LB_Flow_Charge.Font.Style);
 
-            tempFontSize = LB_Flow_Battery.Font.Size * tempLocationRatio;
+            tempFontSize = LB_Flow_Battery.Font.Size * fontScaleRatio;
             LB_Flow_Battery.Font = new Font(LB_Flow_Battery.Font.FontFamily, tempFontSize, LB_Flow_Battery.Font.Style);
 
-            tempFontSize = LB_Flow_Load.Font.Size * tempLocationRatio;
+            tempFontSize = LB_Flow_Load.Font.Size * fontScaleRatio;
             LB_Flow_Load.Font = new Font(LB_Flow_Load.Font.FontFamily, tempFontSize, LB_Flow_Load.Font.Style);
 
-            tempFontSize = LB_Status_Vbat.Font.Size * tempLocationRatio;
+            tempFontSize = LB_Status_Vbat.Font.Size * fontScaleRatio;
             LB_Status_Vbat.Font = new Font(LB_Status_Vbat.Font.FontFamily, tempFontSize, LB_Status_Vbat.Font.Style);
 
-            tempFontSize = LB_Status_Icharge.Font.Size * tempLocationRatio;
+            tempFontSize = LB_Status_Icharge.Font.Size * fontScaleRatio;
             LB_Status_Icharge.Font = new Font(LB_Status_Icharge.Font.FontFamily, tempFontSize, LB_Status_Icharge.Font.Style);
 
-            tempFontSize = LB_Status_Vout.Font.Size * tempLocationRatio;
+            tempFontSize = LB_Status_Vout.Font.Size * fontScaleRatio;
             LB_Status_Vout.Font = new Font(LB_Status_Vout.Font.FontFamily, tempFontSize, LB_Status_Vout.Font.Style);
 
-            tempFontSize = LB_Status_Iout.Font.Size * tempLocationRatio;
+            tempFontSize = LB_Status_Iout.Font.Size * fontScaleRatio;
             LB_Status_Iout.Font = new Font(LB_Status_Iout.Font.FontFamily, tempFontSize, LB_Status_Iout.Font.Style);
 
-            tempFontSize = LB_Status_Vin.Font.Size * tempLocationRatio;
+            tempFontSize = LB_Status_Vin.Font.Size * fontScaleRatio;
             LB_Status_Vin.Font = new Font(LB_Status_Vin.Font.FontFamily, tempFontSize, LB_Status_Vin.Font.Style);
 
-            tempFontSize = LB_Monitor_Batt_Mode_Hours.Font.Size * tempLocationRatio;
+            tempFontSize = LB_Monitor_Batt_Mode_Hours.Font.Size * fontScaleRatio;
             LB_Monitor_Batt_Mode_Hours.Font = new Font(LB_Monitor_Batt_Mode_Hours.Font.FontFamily, tempFontSize, LB_Monitor_Batt_Mode_Hours.Font.Style);
 
-            tempFontSize = LB_Monitor_UPS_Hours.Font.Size * tempLocationRatio;
+            tempFontSize = LB_Monitor_UPS_Hours.Font.Size * fontScaleRatio;
             LB_Monitor_UPS_Hours.Font = new Font(LB_Monitor_UPS_Hours.Font.FontFamily, tempFontSize, LB_Monitor_UPS_Hours.Font.Style);
 
-            tempFontSize = DGV_Event_Status.HeaderFont.Size * tempLocationRatio;
+            tempFontSize = DGV_Event_Status.HeaderFont.Size * fontScaleRatio;
             DGV_Event_Status.HeaderFont = new Font(DGV_Event_Status.HeaderFont.FontFamily, tempFontSize, DGV_Event_Status.HeaderFont.Style);
 
-            tempFontSize = DGV_Admin.HeaderFont.Size * tempLocationRatio;
+            tempFontSize = DGV_Admin.HeaderFont.Size * fontScaleRatio;
             DGV_Admin.HeaderFont = new Font(DGV_Admin.HeaderFont.FontFamily, tempFontSize, DGV_Admin.HeaderFont.Style);
 
-            tempFontSize = GB_Settings_Programming_Log.Font.Size * tempLocationRatio;
+            tempFontSize = GB_Settings_Programming_Log.Font.Size * fontScaleRatio;
             GB_Settings_Programming_Log.Font = new Font(GB_Settings_Programming_Log.Font.FontFamily, tempFontSize, GB_Settings_Programming_Log.Font.Style);
 
-            tempFontSize = txbDataLog.Font.Size * tempLocationRatio;
+            tempFontSize = txbDataLog.Font.Size * fontScaleRatio;
             txbDataLog.Font = new Font(txbDataLog.Font.FontFamily, tempFontSize, txbDataLog.Font.Style);
             
-            tempFontSize = LB_FW_Update.Font.Size * tempLocationRatio;
+            tempFontSize = LB_FW_Update.Font.Size * fontScaleRatio;
             LB_FW_Update.Font = new Font(LB_FW_Update.Font.FontFamily, tempFontSize, LB_FW_Update.Font.Style);
 
-            tempFontSize = LB_About_Title.Font.Size * tempLocationRatio;
+            tempFontSize = LB_About_Title.Font.Size * fontScaleRatio;
             LB_About_Title.Font = new Font(LB_About_Title.Font.FontFamily, tempFontSize, LB_About_Title.Font.Style);
 
-            tempFontSize = LB_About_BuildDate.Font.Size * tempLocationRatio;
+            tempFontSize = LB_About_BuildDate.Font.Size * fontScaleRatio;
             LB_About_BuildDate.Font = new Font(LB_About_BuildDate.Font.FontFamily, tempFontSize, LB_About_BuildDate.Font.Style);
 
-            tempFontSize = LB_About_Version.Font.Size * tempLocationRatio;
+            tempFontSize = LB_About_Version.Font.Size * fontScaleRatio;
             LB_About_Version.Font = new Font(LB_About_Version.Font.FontFamily, tempFontSize, LB_About_Version.Font.Style);
 
-            tempFontSize = LB_About_License.Font.Size * tempLocationRatio;
+            tempFontSize = LB_About_License.Font.Size * fontScaleRatio;
             LB_About_License.Font = new Font(LB_About_License.Font.FontFamily, tempFontSize, LB_About_License.Font.Style);
 
-            tempFontSize = LB_About_address.Font.Size * tempLocationRatio;
+            tempFontSize = LB_About_address.Font.Size * fontScaleRatio;
             LB_About_address.Font = new Font(LB_About_address.Font.FontFamily, tempFontSize, LB_About_address.Font.Style);
 
-            tempFontSize = LB_About_Town.Font.Size * tempLocationRatio;
+            tempFontSize = LB_About_Town.Font.Size * fontScaleRatio;
             LB_About_Town.Font = new Font(LB_About_Town.Font.FontFamily, tempFontSize, LB_About_Town.Font.Style);
 
-            tempFontSize = LB_About_Country.Font.Size * tempLocationRatio;
+            tempFontSize = LB_About_Country.Font.Size * fontScaleRatio;
             LB_About_Country.Font = new Font(LB_About_Country.Font.FontFamily, tempFontSize, LB_About_Country.Font.Style);
 
-            tempFontSize = LB_About_Phone.Font.Size * tempLocationRatio;
+            tempFontSize = LB_About_Phone.Font.Size * fontScaleRatio;
             LB_About_Phone.Font = new Font(LB_About_Phone.Font.FontFamily, tempFontSize, LB_About_Phone.Font.Style);
 
-            tempFontSize = LB_About_Fax.Font.Size * tempLocationRatio;
+            tempFontSize = LB_About_Fax.Font.Size * fontScaleRatio;
             LB_About_Fax.Font = new Font(LB_About_Fax.Font.FontFamily, tempFontSize, LB_About_Fax.Font.Style);
 
-            tempFontSize = LB_About_Email.Font.Size * tempLocationRatio;
+            tempFontSize = LB_About_Email.Font.Size * fontScaleRatio;
             LB_About_Email.Font = new Font(LB_About_Email.Font.FontFamily, tempFontSize, LB_About_Email.Font.Style);
 
-            tempFontSize = lblBuildDate.Font.Size * tempLocationRatio;
+            tempFontSize = lblBuildDate.Font.Size * fontScaleRatio;
             lblBuildDate.Font = new Font(lblBuildDate.Font.FontFamily, tempFontSize, lblBuildDate.Font.Style);
 
-            tempFontSize = lblVersion.Font.Size * tempLocationRatio;
+            tempFontSize = lblVersion.Font.Size * fontScaleRatio;
             lblVersion.Font = new Font(lblVersion.Font.FontFamily, tempFontSize, lblVersion.Font.Style);
 
-            tempFontSize = LB_About_Copyright.Font.Size * tempLocationRatio;
+            tempFontSize = LB_About_Copyright.Font.Size * fontScaleRatio;
             LB_About_Copyright.Font = new Font(LB_About_Copyright.Font.FontFamily, tempFontSize, LB_About_Copyright.Font.Style);
 
-            tempFontSize = EP_License1.Font.Size * tempLocationRatio;
+            tempFontSize = EP_License1.Font.Size * fontScaleRatio;
             EP_License1.Font = new Font(EP_License1.Font.FontFamily, tempFontSize, EP_License1.Font.Style);
 
-            tempFontSize = EP_License2.Font.Size * tempLocationRatio;
+            tempFontSize = EP_License2.Font.Size * fontScaleRatio;
             EP_License2.Font = new Font(EP_License2.Font.FontFamily, tempFontSize, EP_License2.Font.Style);
 
             // PanelTextSize is a plain float on these panels, so it is scaled on its own, apart
             // from their Font.
-            tempFontSize = EP_License1.PanelTextSize * tempLocationRatio;
+            tempFontSize = EP_License1.PanelTextSize * fontScaleRatio;
             EP_License1.PanelTextSize = tempFontSize;
 
-            tempFontSize = EP_License2.PanelTextSize * tempLocationRatio;
+            tempFontSize = EP_License2.PanelTextSize * fontScaleRatio;
             EP_License2.PanelTextSize = tempFontSize;
 
             // The tooltips use the model name label size after that label was scaled above. Moving

@@ -161,10 +161,10 @@ namespace LorvoTo
 
                             DGV_Data_In(DGV_Event_Count++, 2, Get_DGV_Time(), "Start Firmware File Checking", "-", "-");
 
-                            Version firmwareVersion = new Version(LB_HW_Version.Text);
+                            Version hardwareVersion = new Version(LB_HW_Version.Text);
                             Version standardVersion = new Version("1.0.0");
 
-                            if (firmwareVersion > standardVersion || UPS_Bootloader_Mode)
+                            if (hardwareVersion > standardVersion || UPS_Bootloader_Mode)
                             {
                                 if (File.Exists(BT_FW_Browse.Text))
                                 {
@@ -197,10 +197,10 @@ namespace LorvoTo
                                             {
                                                 // CRC32 Checking
                                                 uint crc32 = CRC32.Compute(fileBytes.Take(48).Where((b, index) => index < 12 || index > 15).ToArray());
-                                                byte[] array0 = fileBytes.Skip(12).Take(4).ToArray();
-                                                Array.Reverse(array0);
+                                                byte[] headerCrcBytes = fileBytes.Skip(12).Take(4).ToArray();
+                                                Array.Reverse(headerCrcBytes);
 
-                                                if (BitConverter.ToUInt32(array0, 0) == crc32)
+                                                if (BitConverter.ToUInt32(headerCrcBytes, 0) == crc32)
                                                 {
                                                     // Device Identity OK
                                                     uint fwDeviceIdentity = BitConverter.ToUInt32(fileBytes.Skip(8).Take(4).ToArray(), 0);
@@ -458,17 +458,17 @@ namespace LorvoTo
 
         private void TB_Admin_Page_KeyDown(object sender, KeyEventArgs e)
         {
-            int temp = 0;
+            int page = 0;
 
             if (e.KeyCode == Keys.Enter)
             {
-                if (int.TryParse(TB_Admin_Page.Text, out temp))
+                if (int.TryParse(TB_Admin_Page.Text, out page))
                 {
-                    if (temp <= admin_totalPage && temp >= 1)
+                    if (page <= admin_totalPage && page >= 1)
                     {
-                        if (admin_currentPageIndex != temp)
+                        if (admin_currentPageIndex != page)
                         {
-                            admin_currentPageIndex = temp;
+                            admin_currentPageIndex = page;
 
                             e.SuppressKeyPress = true; // Prevent the "ding" sound on Enter key press
                             DGV_Admin_Data_Handle();

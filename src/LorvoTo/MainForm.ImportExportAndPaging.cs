@@ -288,8 +288,7 @@ namespace LorvoTo
             }
             else
             {
-                int typeD;
-                if (int.TryParse(TB_DeepDischarge.Text, out typeD))
+                if (int.TryParse(TB_DeepDischarge.Text, out _))
                 {
                     AddSectionAndKeyValue(iniData, "DEEP_DISCHARGE", "Value", TB_DeepDischarge.Text);
                     AddSectionAndKeyValue(iniData, "DEEP_DISCHARGE", "Type", "%");
@@ -303,8 +302,7 @@ namespace LorvoTo
                     return;
                 }
             }
-            int typeB;
-            if (int.TryParse(TB_BufferTime.Text, out typeB)) AddSectionAndKeyValue(iniData, "MAX_BUFF_TIME", "Value_S", TB_BufferTime.Text);
+            if (int.TryParse(TB_BufferTime.Text, out _)) AddSectionAndKeyValue(iniData, "MAX_BUFF_TIME", "Value_S", TB_BufferTime.Text);
             else
             {
                 System.Windows.Forms.MessageBox.Show(message.Buffer_Time_Error,
@@ -324,8 +322,7 @@ namespace LorvoTo
                  MessageBoxIcon.Error);
                 return;
             }
-            int type;
-            if (int.TryParse(TB_IPC_Delay_Time.Text, out type))
+            if (int.TryParse(TB_IPC_Delay_Time.Text, out _))
             {
                 AddSectionAndKeyValue(iniData, "IPC_PROGRAM", "DelayTime_S", TB_IPC_Delay_Time.Text);
             }
@@ -337,7 +334,7 @@ namespace LorvoTo
                 MessageBoxIcon.Error);
                 return;
             }
-            if (int.TryParse(TB_IPC_Shutdown_Time.Text, out type))
+            if (int.TryParse(TB_IPC_Shutdown_Time.Text, out _))
             {
                 AddSectionAndKeyValue(iniData, "IPC_PROGRAM", "ShutDownTime_S", TB_IPC_Shutdown_Time.Text);
             }
@@ -349,7 +346,7 @@ namespace LorvoTo
                 MessageBoxIcon.Error);
                 return;
             }
-            if (int.TryParse(TB_IPC_Idle_Time.Text, out type))
+            if (int.TryParse(TB_IPC_Idle_Time.Text, out _))
             {
                 AddSectionAndKeyValue(iniData, "IPC_PROGRAM", "IdleTime_S", TB_IPC_Idle_Time.Text);
             }

@@ -535,7 +535,6 @@ namespace LorvoTo
             // Readings below the thresholds, including negative ones, are written back into M_UPS
             // as 0. Later readers of M_UPS therefore see the clamped value, not the raw one. The
             // thresholds are 0.2 for voltages and output current, and 0.05 for charging current.
-            string st = "";
             if (M_UPS.DC_Input_Voltage < 0.2)
                 M_UPS.DC_Input_Voltage = 0;
             if (M_UPS.Output_Voltage < 0.2)
@@ -567,21 +566,16 @@ namespace LorvoTo
             if (comboBoxTempSelect.SelectedIndex == 0)
                 LB_Monitor_Batt_Temp.Text = M_UPS.Battery_Temperature.ToString() + " °C";
             else
-                LB_Monitor_Batt_Temp.Text = ((double)M_UPS.Battery_Temperature * 9.0 / 5.0 + 32.0).ToString("0.00") + " °F";
+                LB_Monitor_Batt_Temp.Text = (M_UPS.Battery_Temperature * 9.0 / 5.0 + 32.0).ToString("0.00") + " °F";
 
             LB_Monitor_Batt_Mode_Count.Text = M_UPS.Battery_Mode_Count.ToString();
 
             // The counters and hour totals are shown as raw values, with no filtering and no unit.
-            st = M_UPS.Battery_Mode_Count.ToString();
-            LB_Monitor_Batt_Mode_Count.Text = st;
-            st = M_UPS.Battery_Mode_Hours.ToString();
-            LB_Monitor_Batt_Mode_Hours.Text = st;
-            st = M_UPS.Status_OV_Peak_Count.ToString();
-            LB_Monitor_OVP_Count.Text = st;
-            st = M_UPS.Status_Short_Circuit_Count.ToString();
-            LB_Monitor_SC_Count.Text = st;
-            st = M_UPS.Status_UPS_Hours_Run.ToString();
-            LB_Monitor_UPS_Hours.Text = st;
+            LB_Monitor_Batt_Mode_Count.Text = M_UPS.Battery_Mode_Count.ToString();
+            LB_Monitor_Batt_Mode_Hours.Text = M_UPS.Battery_Mode_Hours.ToString();
+            LB_Monitor_OVP_Count.Text = M_UPS.Status_OV_Peak_Count.ToString();
+            LB_Monitor_SC_Count.Text = M_UPS.Status_Short_Circuit_Count.ToString();
+            LB_Monitor_UPS_Hours.Text = M_UPS.Status_UPS_Hours_Run.ToString();
         }
 
     }

@@ -231,8 +231,8 @@ namespace LorvoTo
                 isTimeoutToLogin = true;
                 // The login form gets this form and the timeout flag. Showing it again is left to
                 // LoginForm.
-                LoginForm lFormStruct = new LoginForm(this, isTimeoutToLogin);
-                lFormStruct.Show();
+                LoginForm loginForm = new LoginForm(this, isTimeoutToLogin);
+                loginForm.Show();
             }
 
             // The no-PC warning is shown only if bit 1 of PC_User_Mode is set. For example, a
@@ -342,8 +342,8 @@ namespace LorvoTo
 
                     this.Hide();
                     isTimeoutToLogin = true;
-                    LoginForm lFormStruct = new LoginForm(this, isTimeoutToLogin);
-                    lFormStruct.Show();
+                    LoginForm loginForm = new LoginForm(this, isTimeoutToLogin);
+                    loginForm.Show();
                 }
             }
         }
@@ -500,8 +500,8 @@ namespace LorvoTo
 
                         this.Hide();
                         isTimeoutToLogin = true;
-                        LoginForm lFormStruct = new LoginForm(this, isTimeoutToLogin);
-                        lFormStruct.Show();
+                        LoginForm loginForm = new LoginForm(this, isTimeoutToLogin);
+                        loginForm.Show();
                     }
                     else if (LossPayloadCount > 0)
                     {
@@ -563,12 +563,12 @@ namespace LorvoTo
 
         private void CB_Battery_Selection_MouseEnter(object sender, EventArgs e)
         {
-            string text = CB_Battery_Selection.Text;
+            string batteryName = CB_Battery_Selection.Text;
             // Both custom battery entries show the same tooltip. The matched texts include a
             // trailing space and must stay exactly the same as the combo box items.
-            if (!(text == "Customized Batteries 26AH "))
+            if (!(batteryName == "Customized Batteries 26AH "))
             {
-                if (text == "Customized Batteries 38AH ")
+                if (batteryName == "Customized Batteries 38AH ")
                 {
                     customToolTipDownRow1.ShowToolTip(CB_Battery_Selection, "Warning : SOC & SOH may not be accurate if not Dura Eco battery.");
                 }
